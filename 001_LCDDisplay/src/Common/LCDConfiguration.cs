@@ -1,0 +1,821 @@
+using System;
+using System.Text;
+using System.IO;
+
+namespace LCD_Display.Common
+{
+    /// <summary>
+    /// Loads display settings from LCDTouch.Configuration.cfg in the working directory, or migrates
+    /// the old per-setting .txt files into it. Every step logs its own exceptions and reports
+    /// failure by returning false, so construction never throws from here.
+    /// </summary>
+    public class LCDConfiguration
+    {
+        #region " Constants "
+
+        /// <summary>
+        /// The existence of this folder marks migration as done. While it exists the old .txt files
+        /// are ignored, even if new ones appear.
+        /// </summary>
+        private const String BACKUP_PATH = "OldConfiguration";
+
+        #endregion
+
+        #region " Types "
+
+        /// <summary>
+        /// Text shown to the user after loading or saving. Only error messages are also written to
+        /// the log, by AddLogMessage.
+        /// </summary>
+        public class Message
+        {
+            private string m_text;
+            private bool m_is_error;
+
+            public string Text
+            {
+                get { return m_text; }
+                set { m_text = value; }
+            }
+
+            public bool IsError
+            {
+                get { return m_is_error; }
+                set { m_is_error = value; }
+            }
+
+            public Message(String Text, bool IsError)
+            {
+                this.m_text = Text;
+                this.m_is_error = IsError;
+            }
+        }
+
+        #endregion
+
+        #region " Members "
+
+        private LCD m_lcd;
+        private Message m_message;
+
+        internal LCDResolution Resolution;
+        internal LCDLocation Location;
+        internal Boolean MemoryLog;
+        internal Boolean ShowBorders;
+        internal Boolean MouseVisibility;
+        internal LCDDevelopmentLog Development;
+
+        public LCD LCD
+        {
+            get { return this.m_lcd; }
+            set { this.m_lcd = value; }
+        }
+
+        public Message UserMessage
+        {
+            get { return m_message; }
+            set { m_message = value; }
+        }
+
+        #endregion
+
+        #region " Constructor "
+
+        /// <summary>
+        /// Defaults must be in place before Initialize, because a missing file, or a key absent
+        /// from it, leaves them unchanged. Log.InitLCD runs first so the loading steps below can
+        /// already log.
+        /// </summary>
+        public LCDConfiguration(LCD LCD)
+        {
+            this.LCD = LCD;
+            this.Resolution = new LCDResolution();
+            SetDefaultResolution();
+            this.Location = new LCDLocation();
+            this.Location.X = 0;
+            this.Location.Y = 0;
+            this.Development.Enabled = false;
+            this.Development.Level = 0;
+            this.MemoryLog = false;
+            this.ShowBorders = false;
+            this.MouseVisibility = false;
+            this.UserMessage = null;
+            Log.InitLCD(this);
+
+            Initialize();
+        }
+        #endregion
+
+        #region " Public Functions "
+
+        public Boolean Save ()
+        {
+            return SaveConfigFile();
+        }
+
+        #endregion
+
+        #region " Internal Functions "
+
+        internal void SetDefaultResolution()
+        {
+            // Fallback size, also restored when a [Resolution] line cannot be parsed.
+            this.Resolution.Width = 800;
+            this.Resolution.Height = 296;
+        }
+
+        internal void SetErrorMessage(String Message)
+        {
+            try
+            {
+                this.UserMessage = new Message(Message, true);
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+        }
+
+        internal void SetInfoMessage(String Message)
+        {
+            try
+            {
+                this.UserMessage = new Message(Message, false);
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+        }
+
+        /// <summary>
+        /// UserMessage is cleared first so that only a message raised by this load is logged
+        /// afterwards.
+        /// </summary>
+        internal void Initialize()
+        {
+            this.UserMessage = null;
+            InitializeInternal();
+            AddLogMessage();
+        }
+
+        #endregion
+
+        #region " Private Functions "
+
+        /// <summary>
+        /// Migration and normal loading are exclusive. After a migration the new file just written
+        /// is not read back, so the values in memory are the ones taken from the old files.
+        /// </summary>
+        private void InitializeInternal()
+        {
+            try
+            {
+                // Backup old configuration
+                if (ExistOldConfiguration())
+                {
+                    if (!SetOldConfiguration())
+                    {
+                        Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.ERROR, "Error on 'SetOldConfiguration'.");
+                    }
+
+                    return;
+                }
+
+                // Set configuration
+                if (!SetConfiguration())
+                {
+                    Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.ERROR, "Error on 'SetConfiguration'.");
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+        }
+
+        private void AddLogMessage()
+        {
+            try
+            {
+                if (this.UserMessage != null
+                    && this.UserMessage.IsError)
+                {
+                    Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.NOT_SET, this.UserMessage.Text);
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+        }
+
+        /// <summary>
+        /// The order matters: the new file is saved before the old files are moved away. A failed
+        /// save therefore leaves the old files in place to be migrated again next time.
+        /// </summary>
+        private Boolean SetOldConfiguration()
+        {
+            try
+            {
+                Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.ERROR, "Exist old configuration...");
+                if (!GetOldConfiguration())
+                {
+                    return false;
+                }
+
+                if (!SaveNewConfiguration())
+                {
+                    return false;
+                }
+
+                if (!BackUpOldConfigFiles())
+                {
+                    return false;
+                }
+
+                Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.ERROR, "Backup completed.");
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// A missing file is not an error; the constructor defaults stay. Any line that fails to
+        /// parse stops the read, keeps the values set by earlier lines and returns false.
+        /// </summary>
+        private Boolean SetConfiguration()
+        {
+            try
+            {
+                String _line;
+
+                Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.ERROR, "Loading configuration...");
+
+                // Does not exist configuration file
+                if (!File.Exists("LCDTouch.Configuration.cfg"))
+                {
+                    Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.ERROR, "Default configuration loaded.");
+
+                    return true;
+                }
+
+                using (StreamReader _file = new StreamReader("LCDTouch.Configuration.cfg"))
+                {
+                    // Get line
+                    while ((_line = _file.ReadLine()) != null)
+                    {
+                        // The key is matched anywhere in the line, not only at its start, and each
+                        // key is tested independently. Unknown lines are skipped, including
+                        // [Memory], which no branch here reads.
+                        if (_line.Contains("[Resolution]="))
+                        {
+                            if (!SetResolution(_line))
+                            {
+                                return false;
+                            }
+                        }
+
+                        if (_line.Contains("[Location]="))
+                        {
+                            if (!SetLocation(_line))
+                            {
+                                return false;
+                            }
+                        }
+
+                        if (_line.Contains("[Mouse]="))
+                        {
+                            if (!SetMouse(_line))
+                            {
+                                return false;
+                            }
+                        }
+
+                        if (_line.Contains("[Border]="))
+                        {
+                            if (!SetBorders(_line))
+                            {
+                                return false;
+                            }
+                        }
+
+                        if (_line.Contains("[Development]="))
+                        {
+                            if (!SetDevelopment(_line))
+                            {
+                                return false;
+                            }
+                        }
+                    }
+                }
+
+                Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.ERROR, "Configuration loaded.");
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Expects "[Resolution]=W;H", for example "[Resolution]=800;296". On any failure both
+        /// values go back to the 800x296 default and an error message is set.
+        /// </summary>
+        private Boolean SetResolution(String Line)
+        {
+            // Each setter clears the message, so only the error from the latest failing call
+            // remains for AddLogMessage.
+            this.UserMessage = null;
+
+            try
+            {
+                Line = Line.Replace("[Resolution]=", String.Empty).Trim();
+                String[] _split = Line.Split(new char[] { ';' });
+
+                if (_split.Length == 2)
+                {
+                    // TryParse writes straight into the fields and sets 0 when parsing fails, so
+                    // the default reset below is what restores a valid size.
+                    if (Int32.TryParse(_split[0], out this.Resolution.Width) &&
+                        Int32.TryParse(_split[1], out this.Resolution.Height))
+                    {
+                        return true;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            SetDefaultResolution();
+            SetErrorMessage(Resource.GetString("KEYBOARD_ERROR_LOAD_RESOLUTION"));
+
+            return false;
+        }
+
+        /// <summary>
+        /// Same "X;Y" format as resolution. On failure no default is restored, so a field may hold
+        /// the 0 that TryParse wrote.
+        /// </summary>
+        private Boolean SetLocation(String Line)
+        {
+            this.UserMessage = null;
+            try
+            {
+                Line = Line.Replace("[Location]=", String.Empty).Trim();
+                String[] _split = Line.Split(new char[] { ';' });
+
+                if (_split.Length == 2)
+                {
+                    if (Int32.TryParse(_split[0], out this.Location.X) &&
+                        Int32.TryParse(_split[1], out this.Location.Y))
+                    {
+                        return true;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            SetErrorMessage(Resource.GetString("KEYBOARD_ERROR_LOAD_LOCATION"));
+
+            return false;
+        }
+
+        /// <summary>
+        /// File format "enabled;offset". The level in memory is the offset plus 200: "1;3" gives
+        /// enabled with level 203. With one field, or a second field that is not a number, the
+        /// level is 9 and the call still succeeds.
+        /// </summary>
+        private Boolean SetDevelopment(String Line)
+        {
+            this.UserMessage = null;
+            try
+            {
+                Line = Line.Replace("[Development]=", String.Empty).Trim();
+                String[] _split = Line.Split(new char[] { ';' });
+
+                if (_split.Length > 0)
+                {
+                    this.Development.Enabled = _split[0] == "1";
+                    this.Development.Level = 9;
+
+                    if (_split.Length == 2)
+                    {
+                        if (Int32.TryParse(_split[1], out this.Development.Level))
+                        {
+                            // Reverses the "- 200" applied in SaveConfigFile. A level of 9 is
+                            // saved as 0, because Max clamps it, and then reads back as 200.
+                            this.Development.Level += 200;
+
+                            return true;
+                        }
+                    }
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            SetErrorMessage(Resource.GetString("KEYBOARD_ERROR_LOAD_DEVELOPMENT"));
+
+            return false;
+        }
+
+        /// <summary>
+        /// Any value other than exactly "1" means off, including an empty string.
+        /// </summary>
+        private Boolean SetMemory(String Line)
+        {
+            this.UserMessage = null;
+            try
+            {
+                Line = Line.Replace("[Memory]=", String.Empty).Trim();
+
+                this.MemoryLog = Line == "1";
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            SetErrorMessage(Resource.GetString("KEYBOARD_ERROR_LOAD_MEMORY"));
+
+            return false;
+        }
+
+        private Boolean SetMouse(String Line)
+        {
+            this.UserMessage = null;
+            try
+            {
+                Line = Line.Replace("[Mouse]=", String.Empty).Trim();
+
+                this.MouseVisibility = Line == "1";
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            SetErrorMessage(Resource.GetString("KEYBOARD_ERROR_LOAD_MOUSE"));
+
+            return false;
+        }
+
+        private Boolean SetBorders(String Line)
+        {
+            this.UserMessage = null;
+            try
+            {
+                Line = Line.Replace("[Border]=", String.Empty).Trim();
+
+                this.ShowBorders = Line == "1";
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            SetErrorMessage(Resource.GetString("KEYBOARD_ERROR_LOAD_BORDER"));
+            return false;
+        }
+
+        /// <summary>
+        /// Migration is needed only when no backup folder exists and at least one of the old files
+        /// is present.
+        /// </summary>
+        private Boolean ExistOldConfiguration()
+        {
+            return (!Directory.Exists(BACKUP_PATH)
+                && (File.Exists("mouse.txt")
+                    || File.Exists("development.txt")
+                    || File.Exists("memory.txt")
+                    || File.Exists("border.txt")
+                    || File.Exists("lcdlocation.txt")
+                    || File.Exists("resolution.txt")));
+        }
+
+        /// <summary>
+        /// In the old scheme the mere presence of a file switched a flag on, whatever the file
+        /// contained. The development level is fixed at 203, which saves as 3.
+        /// </summary>
+        private Boolean GetOldConfiguration()
+        {
+            Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.ERROR, "Getting old configuration...");
+
+            this.UserMessage = null;
+            try
+            {
+                if (!GetLocation_OldMode())
+                {
+                    SetErrorMessage(Resource.GetString("KEYBOARD_ERROR_LOAD_OLD_LOCATION"));
+
+                    return false;
+                }
+
+                if (!GetResolution_OldMode())
+                {
+                    SetErrorMessage(Resource.GetString("KEYBOARD_ERROR_LOAD_OLD_RESOLUTION"));
+
+                    return false;
+                }
+
+                this.Development.Enabled = File.Exists("development.txt");
+                this.Development.Level = 203;
+                this.MouseVisibility = File.Exists("mouse.txt");
+                this.MemoryLog = File.Exists("memory.txt");
+                this.ShowBorders = File.Exists("border.txt");
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// A missing file keeps the current location and counts as success. An empty file counts as
+        /// failure. A file with fewer than two non-empty parts throws on [1] and is logged as
+        /// failure.
+        /// </summary>
+        private Boolean GetLocation_OldMode()
+        {
+            try
+            {
+                Boolean _file = File.Exists("lcdlocation.txt");
+                if (!_file)
+                {
+                    return true;
+                }
+
+                String _file_content;
+                using (StreamReader _sr = new StreamReader("lcdlocation.txt"))
+                {
+                    _file_content = _sr.ReadToEnd();
+
+                    if (!String.IsNullOrEmpty(_file_content))
+                    {
+                        this.Location.X = Convert.ToInt32(_file_content.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries)[0]);
+                        this.Location.Y = Convert.ToInt32(_file_content.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries)[1]);
+
+                        return true;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Only the first line is read, and it must be exactly "W;H" with two integers. Unlike
+        /// SetResolution, a failure leaves the current resolution untouched.
+        /// </summary>
+        private Boolean GetResolution_OldMode()
+        {
+            try
+            {
+                Int32 _width;
+                Int32 _height;
+
+                Boolean _file = File.Exists("resolution.txt");
+                if (!_file)
+                {
+                    return true;
+                }
+
+                String _file_content;
+                String[] _split;
+                using (StreamReader _sr = new StreamReader("resolution.txt"))
+                {
+                    _file_content = _sr.ReadLine();
+
+                    if (!String.IsNullOrEmpty(_file_content))
+                    {
+                        _split = _file_content.Split(new char[] { ';' });
+                        if (_split != null && _split.Length == 2)
+                        {
+                            if (Int32.TryParse(_split[0], out _width) && Int32.TryParse(_split[1], out _height))
+                            {
+                                this.Resolution.Width = _width;
+                                this.Resolution.Height = _height;
+
+                                return true;
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            return false;
+        }
+
+        private Boolean SaveNewConfiguration()
+        {
+            this.UserMessage = null;
+
+            try
+            {
+                if (!SaveConfigFile())
+                {
+                    SetErrorMessage(Resource.GetString("KEYBOARD_ERROR_SAVE_CONFIG_FILE"));
+
+                    return false;
+                }
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// The file is deleted before it is rewritten. If the write then fails, no file remains and
+        /// the next start loads defaults. The line order here does not matter to the reader, which
+        /// matches keys on each line.
+        /// </summary>
+        private Boolean SaveConfigFile()
+        {
+            try
+            {
+                // Delete old file
+                if (File.Exists("LCDTouch.Configuration.cfg"))
+                {
+                    File.Delete("LCDTouch.Configuration.cfg");
+                }
+
+                using (StreamWriter _sw = File.CreateText("LCDTouch.Configuration.cfg"))
+                {
+                    _sw.WriteLine("{0}{1};{2}", "[Location]=", this.Location.X, this.Location.Y);
+                    _sw.WriteLine("{0}{1};{2}", "[Resolution]=", this.Resolution.Width, this.Resolution.Height);
+                    // Stored as the level minus 200, clamped at 0. For example, 203 is written as
+                    // 3.
+                    _sw.WriteLine("{0}{1};{2}", "[Development]=", this.Development.Enabled ? "1" : "0", Math.Max(this.Development.Level - 200, 0));
+                    _sw.WriteLine("{0}{1}", "[Border]=", this.ShowBorders ? "1" : "0");
+                    _sw.WriteLine("{0}{1}", "[Mouse]=", this.MouseVisibility ? "1" : "0");
+                    _sw.WriteLine("{0}{1}", "[Memory]=", this.MemoryLog ? "1" : "0");
+                    _sw.Flush();
+                    _sw.Close();
+                }
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Stops at the first file that cannot be moved. Files already moved stay in the backup
+        /// folder, and because that folder now exists, migration will not be tried again.
+        /// </summary>
+        private Boolean BackUpOldConfigFiles()
+        {
+            Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.ERROR, "Backup old configuration...");
+
+            this.UserMessage = null;
+            try
+            {
+                if (!Directory.Exists(BACKUP_PATH))
+                {
+                    Directory.CreateDirectory(BACKUP_PATH);
+                }
+
+                // Back up mouse configuration file
+                if (File.Exists("mouse.txt"))
+                {
+                    if (!BackUpFile("mouse.txt"))
+                    {
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "mouse.txt"));
+
+                        return false;
+                    }
+                }
+
+                // Back up location configuration file
+                if (File.Exists("lcdlocation.txt"))
+                {
+                    if (!BackUpFile("lcdlocation.txt"))
+                    {
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "lcdlocation.txt"));
+
+                        return false;
+                    }
+                }
+
+                // Back up development configuration file
+                if (File.Exists("development.txt"))
+                {
+                    if (!BackUpFile("development.txt"))
+                    {
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "development.txt"));
+
+                        return false;
+                    }
+                }
+
+                // Back up memory configuration file
+                if (File.Exists("memory.txt"))
+                {
+                    if (!BackUpFile("memory.txt"))
+                    {
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "memory.txt"));
+
+                        return false;
+                    }
+                }
+
+                // Back up border configuration file
+                if (File.Exists("border.txt"))
+                {
+                    if (!BackUpFile("border.txt"))
+                    {
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "border.txt"));
+
+                        return false;
+                    }
+                }
+
+                // Back up Resolution configuration file
+                if (File.Exists("resolution.txt"))
+                {
+                    if (!BackUpFile("resolution.txt"))
+                    {
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "resolution.txt"));
+
+                        return false;
+                    }
+                }
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            return false;
+        }
+
+        private Boolean BackUpFile(String FileName)
+        {
+            try
+            {
+                // Copy before delete, so a failed delete still leaves a backup. An existing backup
+                // with the same name is overwritten.
+                File.Copy(FileName, BACKUP_PATH + "/" + FileName, true);
+                File.Delete(FileName);
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                Log.Add(e);
+            }
+
+            return false;
+        }
+
+        #endregion
+    }
+}

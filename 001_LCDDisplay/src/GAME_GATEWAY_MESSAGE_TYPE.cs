@@ -1,0 +1,16 @@
+namespace LCD_Display
+{
+  /// <summary>
+  /// Zero is NONE. The values follow declaration order, so new ones belong at the end.
+  /// </summary>
+  public enum GAME_GATEWAY_MESSAGE_TYPE
+  {
+    GAME_GATEWAY_MESSAGE_TYPE_NONE = 0,
+    GAME_GATEWAY_MESSAGE_TYPE_DRAW,
+    GAME_GATEWAY_MESSAGE_TYPE_PRIZE,
+    GAME_GATEWAY_MESSAGE_TYPE_GET_CREDIT,
+    GAME_GATEWAY_MESSAGE_TYPE_RESERVED_CREDIT_FROM_LCD,
+    GAME_GATEWAY_MESSAGE_TYPE_BROWSER_TIMEOUT,
+    GAME_GATEWAY_MESSAGE_TYPE_AWARDED_PRIZE,
+  }
+}
