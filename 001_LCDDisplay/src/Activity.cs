@@ -147,7 +147,7 @@ namespace LCD_Display
             break;
 
           default:
-            Log.Add(LCD.Types.TYPE_LCD_MESSAGE.Information, "Type activity not defined in 'GetActivity()': '" + Activity.ToString() + "'");
+            Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.Information, "Type activity not defined in 'GetActivity()': '" + Activity.ToString() + "'");
             break;
         }
       }
@@ -214,7 +214,7 @@ namespace LCD_Display
             break;
 
           default:
-            Log.Add(LCD.Types.TYPE_LCD_MESSAGE.Information, "Type activity not defined in 'UpdateActivity()': '" + Activity.ToString() + "'");
+            Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.Information, "Type activity not defined in 'UpdateActivity()': '" + Activity.ToString() + "'");
             break;
         }
       }

@@ -6,6 +6,7 @@ using LCD_Display.Controls;
 using LCD_Display.Common;
 using System.IO;                                      //Renombrar archivo
 using LCD;
+using LCD.Types;
 using System.Diagnostics;
 
 using System.Windows.Forms;

@@ -162,6 +162,8 @@ namespace LCD_Display
         {
             try
             {
+                // The UI thread, the base thread and the host's threads all log: one writer at a time.
+                lock (PATH_LOG)
                 if (InitializedLog)
                 {
                     using (StreamWriter SW = File.AppendText(Log.FilePath))

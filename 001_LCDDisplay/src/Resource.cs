@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Resources;
 using System.Globalization;
 using LCD;
+using LCD.Types;
 using System.Threading;
 
 namespace LCD_Display
@@ -172,7 +173,7 @@ namespace LCD_Display
       Log.Add(TYPE_LCD_MESSAGE.COMMON, String.Format("Setting Culture Info: {0}", Language));
     }
 
-    public static String StringFormat(String Name, String[] Params)
+    public static String StringFormat(String Name, params String[] Params)
     {
       // Literal "\r\n" sequences stored in the resource text become real line breaks after
       // formatting. String.Format throws if the text references more parameters than Params holds.

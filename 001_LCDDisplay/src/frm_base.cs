@@ -412,6 +412,21 @@ namespace LCD_Display
     }
 
     /// <summary>
+    /// Pin introducida (LOGIN)
+    /// </summary>
+    internal String Pin
+    {
+      get
+      {
+        return m_pin;
+      }
+      set
+      {
+        m_pin = value;
+      }
+    }
+
+    /// <summary>
     /// Indica si esta disponible o no la funcionalidad de juego segun la configuracion
     /// </summary>
     public Boolean IsGameGatewayFunctionalityActive

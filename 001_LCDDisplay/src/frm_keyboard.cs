@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LCD.Extensions;
 using LCD.Types;
 using LCD_Display.Controls;
 using System.Diagnostics;
@@ -349,8 +348,8 @@ namespace LCD_Display
       this.btn_reload.Border_Color = System.Drawing.Color.Empty;
       this.btn_reload.Border_Width = 0;
       this.btn_reload.Control_Position = new System.Drawing.Point(30, 199);
-      this.btn_reload.Control_Style = LCD_Display.Controls.TYPE_BUTTON_SIZE_STYLE.Small;
-      this.btn_reload.Control_StyleImage = LCD_Display.Controls.TYPE_IMAGE_STYLE.NONE;
+      this.btn_reload.Control_Style = LCD_Display.TYPE_BUTTON_SIZE_STYLE.Small;
+      this.btn_reload.Control_StyleImage = LCD_Display.TYPE_IMAGE_STYLE.NONE;
       this.btn_reload.Font = new System.Drawing.Font("MyriadProRegular", 21.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.btn_reload.ForeColor = System.Drawing.Color.White;
       this.btn_reload.Icon = null;

@@ -8,7 +8,6 @@ using System.IO;
 using LCD_Display.Properties;
 using LCD_Display.Controls;
 using LCD.Types;
-using Interop;
 using System.Reflection;
 
 namespace LCD_Display

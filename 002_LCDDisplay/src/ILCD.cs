@@ -16,6 +16,11 @@ namespace LCD_Display
         bool ShowDecimals,                          // TRUE if decimals must be shown.
         bool AmountIsInCents);                      // TRUE if amount is in cents.
 
+    /// <summary>
+    /// Called by the driver to send a request (its TYPE_REQUEST code) with its parameters to the host.
+    /// </summary>
+    public delegate void ProtocolRequest(int Request, string Parameters);
+
     public interface ILCD
     {
         void Init(int PortNumber);

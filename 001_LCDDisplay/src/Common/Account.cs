@@ -4,7 +4,7 @@ namespace LCD_Display.Common
 {
   public class Account : ICloneable
   {
-    public LCD.Types.TYPE_CARD Type;
+    public global::LCD.Types.TYPE_CARD Type;
     public Int32 AccountId;
     public Int32 Pin;
     public String Name;

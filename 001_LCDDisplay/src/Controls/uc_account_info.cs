@@ -458,8 +458,8 @@ namespace LCD_Display.Controls
             this.uc_title.Border_Color = System.Drawing.Color.Empty;
             this.uc_title.Border_Width = 0;
             this.uc_title.Control_Position = new System.Drawing.Point(6, 2);
-            this.uc_title.Control_Style = LCD_Display.Controls.TYPE_BUTTON_SIZE_STYLE.Custom;
-            this.uc_title.Control_StyleImage = LCD_Display.Controls.TYPE_IMAGE_STYLE.LEFT_LEFT;
+            this.uc_title.Control_Style = LCD_Display.TYPE_BUTTON_SIZE_STYLE.Custom;
+            this.uc_title.Control_StyleImage = LCD_Display.TYPE_IMAGE_STYLE.LEFT_LEFT;
             this.uc_title.Icon = global::LCD_Display.Properties.Resources.AccountInfoIcon;
             this.uc_title.Image_Align = System.Windows.Forms.DockStyle.Fill;
             this.uc_title.Image_Location = System.Windows.Forms.DockStyle.Left;

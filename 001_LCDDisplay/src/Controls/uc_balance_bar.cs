@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using LCD;
 
 using LCD_Display.Common;
-using LCD_Display.Managers;
 
 #endregion
 namespace LCD_Display.Controls

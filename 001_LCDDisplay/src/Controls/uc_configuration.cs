@@ -176,7 +176,7 @@ namespace LCD_Display.Controls
                 {
                     // Error messages are also written to the log.
                     if (Config.UserMessage.IsError)
-                        Log.Add(LCD.Types.TYPE_LCD_MESSAGE.INFORMATIONAL, Config.UserMessage.Text);
+                        Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.INFORMATIONAL, Config.UserMessage.Text);
 
                     lbl_message.ForeColor = Config.UserMessage.IsError ? Color.Red : Color.LawnGreen;
                     lbl_message.Text = Config.UserMessage.Text;
@@ -496,7 +496,7 @@ namespace LCD_Display.Controls
             {
                 // Edits made with the plus, minus and reset buttons have already changed Config.
                 // Leaving without saving does not undo them.
-                MainForm.ChangeOnKeyboard = LCD.Types.KB_TYPE.ANYONE;
+                MainForm.ChangeOnKeyboard = global::LCD.Types.KB_TYPE.ANYONE;
                 MainForm.BindBackContainer();
             }
             catch (Exception ex)

@@ -121,7 +121,7 @@ namespace LCD_Display.Controls
                         // Status switches to REQUESTING before the send so the check above rejects
                         // later taps.
                         MainForm.Body.Mobibank.ChangeStatus(MOBIBANK_STATUS.REQUESTING);
-                        MainForm.LCD.SendProtocolHandler(LCD.Types.TYPE_REQUEST.MOBIBANK, string.Empty);
+                        MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.MOBIBANK, string.Empty);
                         break;
 
                     case MOBIBANK_STATUS.CANCEL:
@@ -253,8 +253,8 @@ namespace LCD_Display.Controls
             this.btn_language_en.Border_Color = System.Drawing.Color.Empty;
             this.btn_language_en.Border_Width = 0;
             this.btn_language_en.Control_Position = new System.Drawing.Point(13, 0);
-            this.btn_language_en.Control_Style = LCD_Display.Controls.TYPE_BUTTON_SIZE_STYLE.Custom;
-            this.btn_language_en.Control_StyleImage = LCD_Display.Controls.TYPE_IMAGE_STYLE.RIGHT_RIGHT;
+            this.btn_language_en.Control_Style = LCD_Display.TYPE_BUTTON_SIZE_STYLE.Custom;
+            this.btn_language_en.Control_StyleImage = LCD_Display.TYPE_IMAGE_STYLE.RIGHT_RIGHT;
             this.btn_language_en.Dock = System.Windows.Forms.DockStyle.Right;
             this.btn_language_en.Font = new System.Drawing.Font("MyriadProRegular", 22F);
             this.btn_language_en.ForeColor = System.Drawing.Color.White;
@@ -299,8 +299,8 @@ namespace LCD_Display.Controls
             this.btn_language_es.Border_Color = System.Drawing.Color.Transparent;
             this.btn_language_es.Border_Width = 0;
             this.btn_language_es.Control_Position = new System.Drawing.Point(72, 0);
-            this.btn_language_es.Control_Style = LCD_Display.Controls.TYPE_BUTTON_SIZE_STYLE.Custom;
-            this.btn_language_es.Control_StyleImage = LCD_Display.Controls.TYPE_IMAGE_STYLE.RIGHT_RIGHT;
+            this.btn_language_es.Control_Style = LCD_Display.TYPE_BUTTON_SIZE_STYLE.Custom;
+            this.btn_language_es.Control_StyleImage = LCD_Display.TYPE_IMAGE_STYLE.RIGHT_RIGHT;
             this.btn_language_es.Dock = System.Windows.Forms.DockStyle.Right;
             this.btn_language_es.Font = new System.Drawing.Font("MyriadProRegular", 22F);
             this.btn_language_es.ForeColor = System.Drawing.Color.White;

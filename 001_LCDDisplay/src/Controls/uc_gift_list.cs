@@ -7,7 +7,6 @@ namespace LCD_Display.Controls
   using System.Drawing;
   using System.Resources;
   using System.Windows.Forms;
-  using Global;
 
   public class uc_gift_list : uc_body
   {
@@ -121,9 +120,9 @@ namespace LCD_Display.Controls
         this.uc_balance_bar.BackColor = System.Drawing.Color.Transparent;
         this.uc_balance_bar.Control_BackgroundImage = null;
         this.uc_balance_bar.Control_BorderImage = null;
-        this.uc_balance_bar.Control_BorderStyle = LCD_Display.TYPE_BORDER_BALANCE_BAR.NONE;
-        this.uc_balance_bar.Control_Style = LCD_Display.TYPE_BALANCE_BAR.POINTS;
-        this.uc_balance_bar.Current_Style = LCD_Display.TYPE_BALANCE_BAR.POINTS;
+        this.uc_balance_bar.Control_BorderStyle = LCD_Display.Controls.TYPE_BORDER_BALANCE_BAR.NONE;
+        this.uc_balance_bar.Control_Style = LCD_Display.Controls.TYPE_BALANCE_BAR.POINTS;
+        this.uc_balance_bar.Current_Style = LCD_Display.Controls.TYPE_BALANCE_BAR.POINTS;
         this.uc_balance_bar.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.uc_balance_bar.FontColor = System.Drawing.Color.White;
         this.uc_balance_bar.Location = new System.Drawing.Point(0, 12);

@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LCD_Display.Tools;
-using LCD_Display.UCL;
-using LCD_Display.Views;
 
 namespace LCD_Display.Controls
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using LCD_Display.Tools;
-using LCD_Display.UCL;
-using LCD_Display.Views;
 
 namespace LCD_Display.Controls
 {

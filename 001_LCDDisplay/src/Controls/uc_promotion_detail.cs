@@ -276,7 +276,7 @@ namespace LCD_Display.Controls
         /// Response of Promotion Request
         /// </summary>
         /// <param name="Response"></param>
-        public Boolean ResponsePromotionRequest(LCD.Types.TYPE_PROTOCOL_RESPONSE Response)
+        public Boolean ResponsePromotionRequest(TYPE_PROTOCOL_RESPONSE Response)
         {
             try
             {

@@ -39,14 +39,14 @@ namespace LCD_Display.Controls
       base.Bind();
 
       // Replaces the designer placeholder text on every bind.
-      this.lbl_message.Text = LCD_Interface.Utils.Resource.GetString("PROMOTION_NOT_AVAILABLES");
+      this.lbl_message.Text = Resource.GetString("PROMOTION_NOT_AVAILABLES");
 
       // Only APPLICABLES gets a title. The other three kinds clear it, and any other value leaves
       // the previous title in place.
       switch (MainForm.TypePromotion)
       {
         case TYPE_PROMOTION_TYPE.APPLICABLES:
-          this.uc_title.Text_Literal = LCD_Interface.Utils.Resource.GetString("PROMOTION_AVAILABLES");
+          this.uc_title.Text_Literal = Resource.GetString("PROMOTION_AVAILABLES");
           break;
         case TYPE_PROMOTION_TYPE.CURRENTS:
         case TYPE_PROMOTION_TYPE.NEXTS:
@@ -318,8 +318,8 @@ namespace LCD_Display.Controls
       this.uc_title.Border_Color = System.Drawing.Color.Empty;
       this.uc_title.Border_Width = 0;
       this.uc_title.Control_Position = new System.Drawing.Point(6, 2);
-      this.uc_title.Control_Style = LCD_Display.Controls.TYPE_BUTTON_SIZE_STYLE.Custom;
-      this.uc_title.Control_StyleImage = LCD_Display.Controls.TYPE_IMAGE_STYLE.LEFT_LEFT;
+      this.uc_title.Control_Style = LCD_Display.TYPE_BUTTON_SIZE_STYLE.Custom;
+      this.uc_title.Control_StyleImage = LCD_Display.TYPE_IMAGE_STYLE.LEFT_LEFT;
       this.uc_title.Icon = global::LCD_Display.Properties.Resources.PromotionsIcon;
       this.uc_title.Image_Align = System.Windows.Forms.DockStyle.Fill;
       this.uc_title.Image_Location = System.Windows.Forms.DockStyle.Left;

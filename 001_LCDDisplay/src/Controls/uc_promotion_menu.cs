@@ -122,8 +122,8 @@ namespace LCD_Display.Controls
       this.btn_applicable_promotions.Border_Color = System.Drawing.Color.Empty;
       this.btn_applicable_promotions.Border_Width = 0;
       this.btn_applicable_promotions.Control_Position = new System.Drawing.Point(112, 72);
-      this.btn_applicable_promotions.Control_Style = LCD_Display.Controls.TYPE_BUTTON_SIZE_STYLE.Big;
-      this.btn_applicable_promotions.Control_StyleImage = LCD_Display.Controls.TYPE_IMAGE_STYLE.LEFT_LEFT;
+      this.btn_applicable_promotions.Control_Style = LCD_Display.TYPE_BUTTON_SIZE_STYLE.Big;
+      this.btn_applicable_promotions.Control_StyleImage = LCD_Display.TYPE_IMAGE_STYLE.LEFT_LEFT;
       this.btn_applicable_promotions.Font = new System.Drawing.Font("MyriadProRegular", 22F);
       this.btn_applicable_promotions.ForeColor = System.Drawing.Color.White;
       this.btn_applicable_promotions.Icon = global::LCD_Display.Properties.Resources.PromotionsIcon;

@@ -162,8 +162,8 @@ namespace LCD_Display.Controls
       this.uc_label1.Border_Color = System.Drawing.Color.Empty;
       this.uc_label1.Border_Width = 0;
       this.uc_label1.Control_Position = new System.Drawing.Point(6, 2);
-      this.uc_label1.Control_Style = LCD_Display.Controls.TYPE_BUTTON_SIZE_STYLE.Custom;
-      this.uc_label1.Control_StyleImage = LCD_Display.Controls.TYPE_IMAGE_STYLE.LEFT_LEFT;
+      this.uc_label1.Control_Style = LCD_Display.TYPE_BUTTON_SIZE_STYLE.Custom;
+      this.uc_label1.Control_StyleImage = LCD_Display.TYPE_IMAGE_STYLE.LEFT_LEFT;
       this.uc_label1.Image_Align = System.Windows.Forms.DockStyle.Left;
       this.uc_label1.Image_Location = System.Windows.Forms.DockStyle.Left;
       this.uc_label1.Image_SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;

@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LCD_Display.Entities;
-using LCD_Display.Business;
 using LCD_Display.Controls;
-using LCD_Display.Constants.Filenames;
 
 namespace LCD_Display.Controls {
     public class uc_terminal_reserve : uc_body {

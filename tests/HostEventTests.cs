@@ -1,0 +1,101 @@
+using System;
+using LCD.Types;
+using LCD_Display;
+using Xunit;
+
+public class HostEventTests
+{
+  public HostEventTests() { Display.Reset(); }
+
+  [Fact]
+  public void CardInsertedShowsMainWithTheHolderAndExtractionLogsOut()
+  {
+    Assert.True(Display.Event(LCD_EVENT.CARD_INSERTED, "TITO_TICKET|Ana Lopez|1|0"));
+    Assert.True(Display.WaitFor(() => Display.Form.CurrentBody == TYPE_BODY.MAIN));
+    Assert.Equal("Ana Lopez", Display.Find(Display.Form.Body.Main, "lbl_player_name").Text);
+    Assert.True(Display.Form.IsInsertedCardValidated);
+
+    Assert.True(Display.Event(LCD_EVENT.CARD_EXTRACTED, ""));
+    Assert.False(Display.Form.IsInsertedCardValidated);
+    Assert.True(Display.WaitFor(() => Display.Form.CurrentBody == TYPE_BODY.VOID));
+  }
+
+  [Fact]
+  public void OperatorAndMobileBankCardsOpenTheKeyboard()
+  {
+    Assert.True(Display.Event(LCD_EVENT.OPERATOR_LOGIN, "1|BASIC_CARD_MODE_ENTER"));
+    Assert.Equal(TYPE_BODY.KEYBOARD, Display.Form.CurrentBody);
+    Assert.Equal(KB_TYPE.OPERATOR, Display.Form.ChangeOnKeyboard);
+
+    Assert.True(Display.Event(LCD_EVENT.MOBILE_BANK, "1|MOBILE_BANK"));
+    Assert.Equal(KB_TYPE.OPERATOR_MOBILE_BANK, Display.Form.ChangeOnKeyboard);
+    Assert.True(Display.Event(LCD_EVENT.MOBILE_BANK, "0|MOBILE_BANK"));
+    Assert.Equal(TYPE_BODY.VOID, Display.Form.CurrentBody);
+  }
+
+  [Fact]
+  public void MarqueeAndBlockReasonShowInTheMarquee()
+  {
+    Assert.True(Display.Event(LCD_EVENT.MARQUEE, "Happy hour"));
+    Assert.True(Display.WaitFor(() => Display.Form.Marquee.Visible));
+    Assert.Equal("Happy hour", Display.Form.MarqueeText);
+
+    Assert.True(Display.Event(LCD_EVENT.BLOCK_REASON, "Door open"));
+    Assert.Equal("Door open", Display.Form.MarqueeText);
+    Assert.True(Display.Event(LCD_EVENT.MARQUEE, ""));
+    Assert.True(Display.WaitFor(() => !Display.Form.Marquee.Visible));
+  }
+
+  [Fact]
+  public void HostMessageIsShownAndTheWaitMessageCloses()
+  {
+    Assert.True(Display.Event(LCD_EVENT.MESSAGE, "WARNING|Call attendant"));
+    Assert.True(Display.WaitFor(() => Display.Form.Message.IsShowingMessage && Display.Form.Message.Message.Contains("Call attendant")));
+
+    Assert.True(Display.Event(LCD_EVENT.CLOSE_WAIT_MESSAGE, ""));
+    Assert.True(Display.WaitFor(() => !Display.Form.Message.IsShowingMessage));
+  }
+
+  [Fact]
+  public void JackpotAwardedShowsTheAmount()
+  {
+    Assert.True(Display.Event(LCD_EVENT.JACKPOT_AWARDED, "JACKPOT|$1,000.00"));
+    Assert.True(Display.WaitFor(() => Display.Form.pnl_jackpot.Visible));
+    Assert.Equal("$1,000.00", Display.Ui(() => Display.Form.lbl_prize_jackpot.Text));
+  }
+
+  [Fact]
+  public void ParametersSetTheFlagsFunctionalitiesAndMachineName()
+  {
+    Assert.True(Display.Event(LCD_EVENT.PARAMETERS, "MobiBank=1"));
+    Assert.True(Display.Lcd.IsMobiBankEnabled);
+    Assert.True(Display.Event(LCD_EVENT.PARAMETERS, "NRTransferAmounts=MXN;10;20|USD;1"));
+    Assert.Equal("MXN;10;20|USD;1", Display.Lcd.NRTransferAmounts);
+    Assert.True(Display.Event(LCD_EVENT.PARAMETERS, "MachineName=EGM 042"));
+    Assert.Equal("EGM 042", Display.Ui(() => Display.Form.lbl_egm_name.Text));
+    Assert.False(Display.Event(LCD_EVENT.PARAMETERS, "NoSuchParameter=1"));
+
+    Assert.True(Display.Event(LCD_EVENT.FUNCTIONALITIES, "AccountInfo,Promotions,JackpotAward"));
+    Assert.Equal(3, Display.Lcd.Params.Parameters.num_functionalities);
+    Assert.Equal((ushort)LCD_FUNCTIONALITIES.Promotions, Display.Lcd.Params.Parameters.functionalities[1]);
+    Assert.True(Display.Form.ShowJackpotAwared);
+    Display.Event(LCD_EVENT.PARAMETERS, "MobiBank=0");
+  }
+
+  [Fact]
+  public void TerminalReservationAndMobileBankStatusOpenTheirBodies()
+  {
+    Assert.True(Display.Event(LCD_EVENT.MOBIBANK_STATUS, "RECHARGE_NOTIFICATION|5000|RECHARGE_IN_EGM"));
+    Assert.Equal(TYPE_BODY.MOBI_BANK, Display.Form.CurrentBody);
+
+    Assert.True(Display.Event(LCD_EVENT.TERMINAL_RESERVE, "1|Terminal busy|0"));
+    Assert.True(Display.WaitFor(() => Display.Form.CurrentBody == TYPE_BODY.TERMINAL_RESERVE));
+    Assert.False(Display.Form.IsTerminalReserved);
+  }
+
+  [Fact]
+  public void UnknownEventReturnsFalse()
+  {
+    Assert.False(Display.Lcd.MsgInterface(9999, "x"));
+  }
+}
