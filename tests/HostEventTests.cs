@@ -50,7 +50,7 @@ public class HostEventTests
   public void HostMessageIsShownAndTheWaitMessageCloses()
   {
     Assert.True(Display.Event(LCD_EVENT.MESSAGE, "WARNING|Call attendant"));
-    Assert.True(Display.WaitFor(() => Display.Form.Message.IsShowingMessage && Display.Form.Message.Message.Contains("Call attendant")));
+    Assert.True(Display.WaitFor(() => Display.Form.Message.IsShowingMessage && (Display.Form.Message.Message ?? "").Contains("Call attendant")));
 
     Assert.True(Display.Event(LCD_EVENT.CLOSE_WAIT_MESSAGE, ""));
     Assert.True(Display.WaitFor(() => !Display.Form.Message.IsShowingMessage));

@@ -110,7 +110,11 @@ namespace LCD_Display
           try
           {
             m_main_form = new frm_main(this);
-            m_main_form.Load += (s, e) => _loaded.Set();
+            m_main_form.Load += (s, e) =>
+            {
+              CreateHandles(m_main_form);
+              _loaded.Set();
+            };
             m_main_form_running = true;
             Application.Run(m_main_form);
           }
@@ -129,6 +133,20 @@ namespace LCD_Display
       catch (Exception ex)
       {
         Log.Add(ex);
+      }
+    }
+
+    /// <summary>
+    /// Under Mono a control without a handle answers InvokeRequired false on any thread, so a
+    /// handle first made by the base thread would belong to that thread, which pumps no messages.
+    /// Every handle is made here, on the UI thread.
+    /// </summary>
+    private static void CreateHandles(Control Parent)
+    {
+      foreach (Control _child in Parent.Controls)
+      {
+        IntPtr _handle = _child.Handle;
+        CreateHandles(_child);
       }
     }
 
