@@ -94,6 +94,13 @@ internal static class Display
     return Ui(() => Parent.Controls.Find(Name, true)[0]);
   }
 
+  /// <summary>A tap on the uc_button of that name, as its Click runs it.</summary>
+  public static void Tap(System.Windows.Forms.Control Parent, string Name)
+  {
+    LCD_Display.Controls.uc_button button = (LCD_Display.Controls.uc_button)Find(Parent, Name);
+    Ui(() => button.uc_button_Click(button, EventArgs.Empty));
+  }
+
   public static bool Sent(string Request)
   {
     lock (Requests)

@@ -76,6 +76,36 @@ public class HostAnswerTests
   }
 
   [Fact]
+  public void RequestResultsShowTheirMessages()
+  {
+    Answer((int)TYPE_REQUEST.GIFTS_USER_REQUEST, TYPE_PROTOCOL_RESPONSE.OK, null);
+    Assert.Equal(TYPE_BODY.GIFTS_LIST, Display.Form.CurrentBody);
+    Assert.True(Display.WaitFor(() => Display.Form.Message.IdNLS == "REDEMPTION_OK"));
+    Assert.True(Display.Sent("GIFTS_GET_AVAILABLE|"));
+
+    Answer((int)TYPE_REQUEST.CASHIER_PROMOTION_REQUEST, TYPE_PROTOCOL_RESPONSE.PROMOTION_NOT_CURRENTLY_APPLICABLE, null);
+    Assert.Equal(TYPE_BODY.PROMOTIONS_LIST, Display.Form.CurrentBody);
+    Assert.True(Display.WaitFor(() => Display.Form.Message.IdNLS == "PROMOTION_NOT_CURRENTLY_APPLICABLE"));
+
+    Answer((int)TYPE_REQUEST.MSG_ID_REQUEST_RESERVE, TYPE_PROTOCOL_RESPONSE.MSG_ID_REQUEST_RESERVE_FAIL, null);
+    Assert.True(Display.Sent("MSG_ID_RESET_RESERVE|1"));
+  }
+
+  [Fact]
+  public void TerminalAndMobileBankAnswersOpenTheirBodies()
+  {
+    Answer((int)TYPE_REQUEST.TERMINAL_REQUEST, TYPE_PROTOCOL_RESPONSE.OK, "0|Reserved for you|15");
+    Assert.True(Display.WaitFor(() => Display.Form.IsTerminalReserved));
+    Display.Ui(() => Display.Form.IsTerminalReserved = false);
+
+    Display.Ui(() => Display.Form.Body.Mobibank.ChangeStatus(MOBIBANK_STATUS.REQUESTING));
+    Answer((int)TYPE_REQUEST.MOBIBANK_RECHARGE_REQUEST, TYPE_PROTOCOL_RESPONSE.ERROR, null);
+    Assert.Equal(MOBIBANK_STATUS.REQUEST, Display.Form.Body.Mobibank.StatusRequest);
+    Answer((int)TYPE_REQUEST.MOBIBANK_RECHARGE_REQUEST, TYPE_PROTOCOL_RESPONSE.OK, null);
+    Assert.Equal(TYPE_BODY.MOBI_BANK, Display.Form.CurrentBody);
+  }
+
+  [Fact]
   public void BalanceAnswerUpdatesTheAccount()
   {
     LCD_PLAYER_REQUEST_BALANCE balance = new LCD_PLAYER_REQUEST_BALANCE();

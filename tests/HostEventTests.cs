@@ -94,6 +94,49 @@ public class HostEventTests
   }
 
   [Fact]
+  public void OperatorPanelKeyboardAndLoadingScreens()
+  {
+    Assert.True(Display.Event(LCD_EVENT.OPERATOR_PANEL, ""));
+    Assert.Equal(TYPE_BODY.OPERATOR, Display.Form.CurrentBody);
+    Assert.True(Display.Event(LCD_EVENT.KEYBOARD, ""));
+    Assert.Equal(TYPE_BODY.KEYBOARD, Display.Form.CurrentBody);
+    Assert.Equal(KB_TYPE.OPERATOR, Display.Form.ChangeOnKeyboard);
+    Assert.True(Display.Event(LCD_EVENT.LOADING, "VIDEO"));
+    Assert.True(Display.Form.pnl_loading.Visible);
+    Assert.True(Display.WaitFor(() => !Display.Form.pnl_loading.Visible, 15000));
+  }
+
+  [Fact]
+  public void WebParametersAndTerminalDrawOpenTheBrowser()
+  {
+    Assert.True(Display.Event(LCD_EVENT.GAME_GATEWAY, "AccountID=77"));
+    Assert.True(Display.Event(LCD_EVENT.FOOD_AND_BEVERAGE, "Url=http://fb.localhost/?c={0}&p={1}"));
+    Assert.Equal(77UL, Display.Form.SASParams.AccountID);
+    Assert.Equal("http://fb.localhost/?c={0}&p={1}", Display.Form.SASParams.FBParams.Url);
+
+    Assert.True(Display.Event(LCD_EVENT.PARAMETERS, "TerminalDraw=1"));
+    Assert.True(Display.Event(LCD_EVENT.TERMINAL_DRAW, "http://draw.localhost/@LANG/|100|1|500|10000|30|0|T|true|0|123456|1,2,3|"));
+    Assert.Equal(TARGET_BROWSER.TERMINAL_DRAW, Display.Form.BrowserTarget);
+    Assert.Contains("AccountId=123456", Display.Form.TerminalDrawNavigationParams.Params);
+    Assert.True(Display.WaitFor(() => Display.Form.CurrentBody == TYPE_BODY.BROWSER));
+    Display.Event(LCD_EVENT.PARAMETERS, "TerminalDraw=0");
+    Display.Ui(() =>
+    {
+      Display.Form.BrowserState = STATUS_BROWSER.IDLE;
+      Display.Form.UnInstanceBrowser();
+      Display.Form.EnableLoadingPictures(false);
+    });
+  }
+
+  [Fact]
+  public void CashOutNoticeClearsItself()
+  {
+    Assert.True(Display.Event(LCD_EVENT.CASH_OUT, "300"));
+    Assert.True(Display.Form.IsCashOut);
+    Assert.True(Display.WaitFor(() => !Display.Form.IsCashOut && Display.Form.CurrentBody == TYPE_BODY.MAIN));
+  }
+
+  [Fact]
   public void UnknownEventReturnsFalse()
   {
     Assert.False(Display.Lcd.MsgInterface(9999, "x"));

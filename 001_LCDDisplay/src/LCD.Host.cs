@@ -18,7 +18,7 @@ namespace LCD_Display
 
     public bool MsgInterface(int Type, string Parameters)
     {
-      if (!Enum.IsDefined(typeof(LCD_EVENT), Type) || m_main_form == null)
+      if (!Enum.IsDefined(typeof(LCD_EVENT), Type) || !m_main_form_running)
       {
         Log.Add(TYPE_LCD_MESSAGE.TYPE_WARNING, String.Format("MsgInterface: unknown event {0} [{1}]", Type, Parameters));
         return false;
@@ -253,6 +253,8 @@ namespace LCD_Display
             break;
           case (int)TYPE_REQUEST.Get_Balance:
             LCD_PLAYER_REQUEST_BALANCE _balance = ReadData<LCD_PLAYER_REQUEST_BALANCE>(Data);
+            if (_result != TYPE_PROTOCOL_RESPONSE.OK)
+              break;
             OnForm(() =>
             {
               PlayerRequestBalance = _balance;
@@ -277,14 +279,23 @@ namespace LCD_Display
             OnForm(() => m_main_form.Body.ReservedTransfer.ResponseGameGatewayReserveCredit(_result));
             break;
           case (int)TYPE_REQUEST.TERMINAL_REQUEST:
-            String _reserve = Data == IntPtr.Zero ? "1||0" : Marshal.PtrToStringAnsi(Data);
+            String _reserve = Data != IntPtr.Zero ? Marshal.PtrToStringAnsi(Data) : (_result == TYPE_PROTOCOL_RESPONSE.OK ? "0" : "1") + "||0";
             MsgInterface((int)LCD_EVENT.TERMINAL_RESERVE, _reserve);
             break;
           case (int)TYPE_REQUEST.MOBIBANK_RECHARGE_REQUEST:
-            MsgInterface((int)LCD_EVENT.MOBIBANK_STATUS, MOBIBANK_STATUS.REQUESTING.ToString());
-            break;
           case (int)TYPE_REQUEST.MOBIBANK_CANCEL_REQUEST:
-            MsgInterface((int)LCD_EVENT.MOBIBANK_STATUS, MOBIBANK_STATUS.CANCEL.ToString());
+            if (_result == TYPE_PROTOCOL_RESPONSE.OK)
+            {
+              MsgInterface((int)LCD_EVENT.MOBIBANK_STATUS, (FunctionCode == (int)TYPE_REQUEST.MOBIBANK_CANCEL_REQUEST ? MOBIBANK_STATUS.CANCEL : MOBIBANK_STATUS.REQUESTING).ToString());
+              break;
+            }
+            // A refused recharge request leaves the button ready to ask again.
+            OnForm(() =>
+            {
+              if (FunctionCode == (int)TYPE_REQUEST.MOBIBANK_RECHARGE_REQUEST)
+                m_main_form.Body.Mobibank.ChangeStatus(MOBIBANK_STATUS.REQUEST);
+              m_main_form.MessageQueue.Enqueue(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.ERROR, _result.ToString(), "MESSAGE_NOT_COMPLETED");
+            });
             break;
           default:
             Log.Add(TYPE_LCD_MESSAGE.TYPE_WARNING, String.Format("ProtocolResponse: no handler for {0}", FunctionCode));

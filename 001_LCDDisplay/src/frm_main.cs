@@ -609,7 +609,7 @@ namespace LCD_Display
       {
         IsCashOut = true;
         // The timer is started only when the video panel is hidden.
-        if (!MainVideo.Panel.Visible)
+        if (MainVideo == null || !MainVideo.Panel.Visible)
         {
           InitHideCallAttendant(Interval);
         }
@@ -626,7 +626,10 @@ namespace LCD_Display
     {
       try
       {
-        MainVideo.Close();
+        if (MainVideo != null)
+        {
+          MainVideo.Close();
+        }
         BindContainer(TYPE_BODY.OPERATOR);
       }
       catch (Exception ex)
