@@ -144,14 +144,14 @@ namespace LCD_Display.Controls
 
     /// <summary>
     /// Below the 48 pixels of the language flags: title, masked PIN, then digits 1-5 and 6-0 in
-    /// two rows with Clear and Enter to their right.
+    /// two rows with Clear and Enter to their right, all above the marquee's strip.
     /// </summary>
     private void InitializeComponent()
     {
       this.uc_title = new uc_label();
       this.lbl_pin = new Label();
-      this.btn_clear = NewPinButton("btn_clear", "xClear", new Point(414, 138), 114);
-      this.btn_enter = NewPinButton("btn_enter", "xEnter", new Point(414, 196), 114);
+      this.btn_clear = NewPinButton("btn_clear", "xClear", new Point(414, 116), 114);
+      this.btn_enter = NewPinButton("btn_enter", "xEnter", new Point(414, 170), 114);
       this.pnl_container.SuspendLayout();
       this.SuspendLayout();
       // 
@@ -160,13 +160,13 @@ namespace LCD_Display.Controls
       this.uc_title.Control_Style = TYPE_BUTTON_SIZE_STYLE.Custom;
       this.uc_title.Control_StyleImage = TYPE_IMAGE_STYLE.NONE;
       this.uc_title.Background_Color = System.Drawing.Color.Transparent;
-      this.uc_title.Control_Position = new System.Drawing.Point(9, 50);
+      this.uc_title.Control_Position = new System.Drawing.Point(9, 46);
       this.uc_title.Name = "uc_title";
       this.uc_title.Text_Align = System.Drawing.ContentAlignment.MiddleCenter;
       this.uc_title.Text_Color = System.Drawing.Color.White;
-      this.uc_title.Text_Font = new System.Drawing.Font("MyriadProRegular", 22F);
+      this.uc_title.Text_Font = new System.Drawing.Font("MyriadProRegular", 20F);
       this.uc_title.Text_Literal = "xLoginTitle";
-      this.uc_title.Total_Height = 36;
+      this.uc_title.Total_Height = 30;
       this.uc_title.Total_Width = 577;
       this.uc_title.Image_Width = 0;
       // 
@@ -175,9 +175,9 @@ namespace LCD_Display.Controls
       this.lbl_pin.BackColor = System.Drawing.Color.White;
       this.lbl_pin.Font = new System.Drawing.Font("MyriadProRegular", 24F, System.Drawing.FontStyle.Bold);
       this.lbl_pin.ForeColor = System.Drawing.Color.Black;
-      this.lbl_pin.Location = new System.Drawing.Point(178, 90);
+      this.lbl_pin.Location = new System.Drawing.Point(178, 76);
       this.lbl_pin.Name = "lbl_pin";
-      this.lbl_pin.Size = new System.Drawing.Size(240, 40);
+      this.lbl_pin.Size = new System.Drawing.Size(240, 36);
       this.lbl_pin.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
       // 
       // digits
@@ -185,7 +185,7 @@ namespace LCD_Display.Controls
       for (Int32 _i = 0; _i < 10; _i++)
       {
         Char _digit = "1234567890"[_i];
-        uc_button _key = NewPinButton("btn_" + _digit, _digit.ToString(), new Point(69 + (_i % 5) * 69, 138 + (_i / 5) * 58), 61);
+        uc_button _key = NewPinButton("btn_" + _digit, _digit.ToString(), new Point(69 + (_i % 5) * 69, 116 + (_i / 5) * 54), 61);
 
         _key.Click_Button += delegate(object sender, EventArgs e) { SetPin(AddDigit(MainForm.Pin, _digit)); };
         this.pnl_container.Controls.Add(_key);
