@@ -114,6 +114,7 @@ internal static class Display
     Event(LCD_EVENT.CARD_EXTRACTED, "");
     Ui(() =>
     {
+      Form.IsTerminalReserved = false;
       Form.MessageQueue.Clear();
       Form.CloseMessage();
       Form.TypeCardMode = TYPE_CARD.PLAYER;

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using LCD.Types;
 using LCD_Display;
+using LCD_Display.Controls;
 using Xunit;
 
 public class HostAnswerTests
@@ -96,13 +97,26 @@ public class HostAnswerTests
   {
     Answer((int)TYPE_REQUEST.TERMINAL_REQUEST, TYPE_PROTOCOL_RESPONSE.OK, "0|Reserved for you|15");
     Assert.True(Display.WaitFor(() => Display.Form.IsTerminalReserved));
-    Display.Ui(() => Display.Form.IsTerminalReserved = false);
+    Display.Ui(() =>
+    {
+      Display.Form.IsTerminalReserved = false;
+      Display.Form.BindContainer(TYPE_BODY.MAIN);
+    });
 
-    Display.Ui(() => Display.Form.Body.Mobibank.ChangeStatus(MOBIBANK_STATUS.REQUESTING));
+    Display.Event(LCD_EVENT.PARAMETERS, "MobiBank=1");
+    uc_mobibank mobibank = Display.Form.Body.Mobibank;
+    Display.Ui(() => mobibank.ChangeStatus(MOBIBANK_STATUS.REQUESTING));
     Answer((int)TYPE_REQUEST.MOBIBANK_RECHARGE_REQUEST, TYPE_PROTOCOL_RESPONSE.ERROR, null);
-    Assert.Equal(MOBIBANK_STATUS.REQUEST, Display.Form.Body.Mobibank.StatusRequest);
+    Assert.Equal(MOBIBANK_STATUS.REQUEST, mobibank.StatusRequest);
     Answer((int)TYPE_REQUEST.MOBIBANK_RECHARGE_REQUEST, TYPE_PROTOCOL_RESPONSE.OK, null);
     Assert.Equal(TYPE_BODY.MOBI_BANK, Display.Form.CurrentBody);
+    Assert.Equal(MOBIBANK_STATUS.CANCEL, mobibank.StatusRequest);
+
+    Answer((int)TYPE_REQUEST.MOBIBANK_CANCEL_REQUEST, TYPE_PROTOCOL_RESPONSE.OK, null);
+    Assert.True(Display.Find(mobibank, "uc_button_mobibank_yes").Visible);
+    Answer((int)TYPE_REQUEST.MOBIBANK_CANCEL_RECHARGE, TYPE_PROTOCOL_RESPONSE.OK, null);
+    Assert.Equal(MOBIBANK_STATUS.REQUEST, mobibank.StatusRequest);
+    Display.Event(LCD_EVENT.PARAMETERS, "MobiBank=0");
   }
 
   [Fact]

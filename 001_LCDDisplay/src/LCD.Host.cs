@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using LCD.Types;
+using LCD_Display.Controls;
 
 namespace LCD_Display
 {
@@ -284,18 +285,8 @@ namespace LCD_Display
             break;
           case (int)TYPE_REQUEST.MOBIBANK_RECHARGE_REQUEST:
           case (int)TYPE_REQUEST.MOBIBANK_CANCEL_REQUEST:
-            if (_result == TYPE_PROTOCOL_RESPONSE.OK)
-            {
-              MsgInterface((int)LCD_EVENT.MOBIBANK_STATUS, (FunctionCode == (int)TYPE_REQUEST.MOBIBANK_CANCEL_REQUEST ? MOBIBANK_STATUS.CANCEL : MOBIBANK_STATUS.REQUESTING).ToString());
-              break;
-            }
-            // A refused recharge request leaves the button ready to ask again.
-            OnForm(() =>
-            {
-              if (FunctionCode == (int)TYPE_REQUEST.MOBIBANK_RECHARGE_REQUEST)
-                m_main_form.Body.Mobibank.ChangeStatus(MOBIBANK_STATUS.REQUEST);
-              m_main_form.MessageQueue.Enqueue(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.ERROR, _result.ToString(), "MESSAGE_NOT_COMPLETED");
-            });
+          case (int)TYPE_REQUEST.MOBIBANK_CANCEL_RECHARGE:
+            OnForm(() => MobiBankAnswer((TYPE_REQUEST)FunctionCode, _result));
             break;
           default:
             Log.Add(TYPE_LCD_MESSAGE.TYPE_WARNING, String.Format("ProtocolResponse: no handler for {0}", FunctionCode));
@@ -305,6 +296,40 @@ namespace LCD_Display
       catch (Exception ex)
       {
         Log.Add(ex);
+      }
+    }
+
+    /// <summary>
+    /// A recharge request taken: "request sent", and the button now cancels it. A cancel request
+    /// taken: the Yes/No question. The recharge cancelled: the button asks again. A refused
+    /// request shows the host's result and leaves the button ready to ask again.
+    /// </summary>
+    private void MobiBankAnswer(TYPE_REQUEST Request, TYPE_PROTOCOL_RESPONSE Result)
+    {
+      uc_mobibank _mobibank = m_main_form.Body.Mobibank;
+
+      if (Result != TYPE_PROTOCOL_RESPONSE.OK)
+      {
+        if (Request == TYPE_REQUEST.MOBIBANK_RECHARGE_REQUEST)
+          _mobibank.ChangeStatus(MOBIBANK_STATUS.REQUEST);
+        m_main_form.MessageQueue.Enqueue(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.ERROR, Result.ToString(), "MESSAGE_NOT_COMPLETED");
+        return;
+      }
+      switch (Request)
+      {
+        case TYPE_REQUEST.MOBIBANK_RECHARGE_REQUEST:
+          _mobibank.SetInfo(MOBIBANK_STATUS.REQUESTING, new LCD_MOBIBANK_RECHARGE_NOTIFICATION());
+          _mobibank.ChangeStatus(MOBIBANK_STATUS.CANCEL);
+          m_main_form.BindContainer(TYPE_BODY.MOBI_BANK);
+          break;
+        case TYPE_REQUEST.MOBIBANK_CANCEL_REQUEST:
+          _mobibank.SetInfo(MOBIBANK_STATUS.CANCEL, new LCD_MOBIBANK_RECHARGE_NOTIFICATION());
+          m_main_form.BindContainer(TYPE_BODY.MOBI_BANK);
+          break;
+        default:
+          _mobibank.ChangeStatus(MOBIBANK_STATUS.REQUEST);
+          m_main_form.BindContainer(m_main_form.PreviousBody);
+          break;
       }
     }
 
