@@ -2,13 +2,12 @@
 # Stands in for the terminal's host: builds the solution, gathers the display, the 002 library,
 # Host.exe and host-data.txt in run/ at the repo root, and starts Host.exe there (under xvfb-run
 # when there is no $DISPLAY). Standard input goes through to Host.exe; arguments too (the port).
-# HOST_BUILD_ARGS holds extra arguments for dotnet build.
 set -e
 ROOT=$(cd "$(dirname "$0")/../.." && pwd)
 RUN="$ROOT/run"
 
 # dotnet build must not eat the commands piped in for Host.exe.
-if ! dotnet build "$ROOT/LCD_Display.slnx" -c Release -nologo -v q $HOST_BUILD_ARGS </dev/null >/tmp/host-build.$$.log 2>&1; then
+if ! dotnet build "$ROOT/LCD_Display.slnx" -c Release -nologo -v q </dev/null >/tmp/host-build.$$.log 2>&1; then
   cat /tmp/host-build.$$.log >&2
   rm -f /tmp/host-build.$$.log
   echo "start.sh: the build failed" >&2

@@ -40,18 +40,6 @@ namespace LCD_Display.Controls
 
     #endregion
 
-    #region Properties
-
-    /// <summary>
-    /// Layout shown now (the last ChangeOnKeyboard applied).
-    /// </summary>
-    internal KB_TYPE KeyboardType
-    {
-      get { return m_keyboard_type; }
-    }
-
-    #endregion
-
     #region Constructor
 
     public uc_keyboard()
