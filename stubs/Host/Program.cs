@@ -8,6 +8,7 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Windows.Forms;
 
 using LCD_Display;
 
@@ -63,9 +64,25 @@ namespace Host
         if (!Command(_line.Trim()))
           break;
       }
-      // The display's UI thread is a background thread: it ends with the process.
-      Environment.Exit(0);
+      CloseDisplay();
       return 0;
+    }
+
+    /// <summary>
+    /// ILCD has no shutdown: the host closes the display's forms on their UI thread, the main form
+    /// (opened first) last, so that its message loop ends and nothing is left to the process's exit.
+    /// </summary>
+    private static void CloseDisplay()
+    {
+      List<Form> _forms = new List<Form>();
+
+      foreach (Form _form in Application.OpenForms)
+        _forms.Insert(0, _form);
+      foreach (Form _form in _forms)
+      {
+        if (!_form.IsDisposed)
+          _form.Invoke(new MethodInvoker(_form.Close));
+      }
     }
 
     /// <summary>
