@@ -35,11 +35,22 @@ public class BodyTests
   }
 
   [Fact]
-  public void ConfigurationIsReachedFromTheKeyboard()
+  public void ConfigurationIsReachedFromTheKeyboardOverTheWholeWidth()
   {
     Display.Event(LCD_EVENT.KEYBOARD, "");
     Display.Tap(Display.Form.Body.Keyboard, "btn_configuration");
     Assert.Equal(TYPE_BODY.CONFIGURATION, Display.Form.CurrentBody);
+    Assert.Equal(0, Display.Ui(() => Display.Form.pnl_menu.Width));
+
+    // The mouse switch's track, as its Click runs it.
+    System.Windows.Forms.Control track = Display.Find(Display.Find(Display.Form.Body.Configuration, "chk_mouse"), "pnl_color");
+    Display.Ui(() => typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(track, new object[] { EventArgs.Empty }));
+    Assert.True(Display.Sent("LASTACTIONTIME|"));
+
+    Display.Tap(Display.Form.Body.Configuration, "btn_exit");
+    Display.Tap(Display.Form.Body.Keyboard, "btn_key_27");
+    Assert.Equal(TYPE_BODY.VOID, Display.Form.CurrentBody);
+    Assert.NotEqual(0, Display.Ui(() => Display.Form.pnl_menu.Width));
   }
 
   [Fact]

@@ -107,6 +107,7 @@ namespace LCD_Display.Controls
                         MainForm.ShowHideMainControls();
                         MainForm.ShowHideMachineName();
                         MainForm.InitializeBasePanels();
+                        MainForm.SetWidthBasePanels();
                         MainForm.BindRequired = false;
                         // The body stays hidden until the main form reports that preloading has
                         // finished.

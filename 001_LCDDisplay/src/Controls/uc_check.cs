@@ -402,6 +402,7 @@ namespace LCD_Display.Controls
             // Clicks on the track and on the knob both toggle the value; clicks on the label or
             // container do not.
             this.Value = !this.Value;
+            Click_Button_Base(sender, e);
         }
 
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
