@@ -62,6 +62,9 @@ public class BodyTests
     uc_login login = Display.Form.Body.Login;
     foreach (char digit in "1234")
       Display.Tap(login, "btn_" + digit);
+    System.Windows.Forms.Control pin = Display.Find(login, "lbl_pin");
+    Assert.Equal("****", Display.Ui(() => pin.Text));
+    Assert.True(Display.Ui(() => pin.Font.Height <= pin.Height), "Mono draws no text taller than its label");
     Display.Tap(login, "btn_enter");
     Assert.True(Display.Sent("ACCOUNT_PIN|1234"));
 
@@ -90,6 +93,9 @@ public class BodyTests
     Display.Event(LCD_EVENT.OPERATOR_PANEL, "");
     Display.Tap(Display.Form.Body.Operator, "btn_log");
     Assert.Equal(TYPE_BODY.LOG_VIEWER, Display.Form.CurrentBody);
+    System.Windows.Forms.TextBox log = (System.Windows.Forms.TextBox)Display.Find(Display.Form.Body.LogViewer, "lbl_log");
+    Assert.False(log.WordWrap);
+    Assert.True(Display.Ui(() => uc_log_viewer.LINES_PER_PAGE * log.Font.Height <= log.Height));
 
     string[] lines = Enumerable.Range(1, 30).Select(i => "line " + i).ToArray();
     Assert.Equal(3, uc_log_viewer.PageCount(lines.Length, 12));

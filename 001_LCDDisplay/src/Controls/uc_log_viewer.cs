@@ -29,7 +29,7 @@ namespace LCD_Display.Controls
     #region Controls
 
     private uc_label uc_title;
-    private Label lbl_log;
+    private TextBox lbl_log;
     private uc_button btn_previous;
     private uc_button btn_next;
 
@@ -159,7 +159,7 @@ namespace LCD_Display.Controls
     private void InitializeComponent()
     {
       this.uc_title = new uc_label();
-      this.lbl_log = new System.Windows.Forms.Label();
+      this.lbl_log = new System.Windows.Forms.TextBox();
       this.btn_previous = NewPageButton("btn_previous", new Point(9, 206));
       this.btn_next = NewPageButton("btn_next", new Point(448, 206));
       this.pnl_container.SuspendLayout();
@@ -180,8 +180,14 @@ namespace LCD_Display.Controls
       this.uc_title.Total_Width = 579;
       this.uc_title.Image_Width = 0;
       // 
-      // lbl_log
+      // lbl_log: read only and not wrapped, a long line is cut at its width and never pushes the
+      // page's last lines out of sight.
       // 
+      this.lbl_log.BorderStyle = System.Windows.Forms.BorderStyle.None;
+      this.lbl_log.Multiline = true;
+      this.lbl_log.ReadOnly = true;
+      this.lbl_log.TabStop = false;
+      this.lbl_log.WordWrap = false;
       this.lbl_log.BackColor = System.Drawing.Color.Black;
       this.lbl_log.Font = new System.Drawing.Font("Courier New", 8F);
       this.lbl_log.ForeColor = System.Drawing.Color.White;

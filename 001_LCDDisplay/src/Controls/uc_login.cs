@@ -160,13 +160,13 @@ namespace LCD_Display.Controls
       this.uc_title.Control_Style = TYPE_BUTTON_SIZE_STYLE.Custom;
       this.uc_title.Control_StyleImage = TYPE_IMAGE_STYLE.NONE;
       this.uc_title.Background_Color = System.Drawing.Color.Transparent;
-      this.uc_title.Control_Position = new System.Drawing.Point(9, 46);
+      this.uc_title.Control_Position = new System.Drawing.Point(9, 42);
       this.uc_title.Name = "uc_title";
       this.uc_title.Text_Align = System.Drawing.ContentAlignment.MiddleCenter;
       this.uc_title.Text_Color = System.Drawing.Color.White;
       this.uc_title.Text_Font = new System.Drawing.Font("MyriadProRegular", 20F);
       this.uc_title.Text_Literal = "xLoginTitle";
-      this.uc_title.Total_Height = 30;
+      this.uc_title.Total_Height = 34;
       this.uc_title.Total_Width = 577;
       this.uc_title.Image_Width = 0;
       // 
@@ -177,7 +177,7 @@ namespace LCD_Display.Controls
       this.lbl_pin.ForeColor = System.Drawing.Color.Black;
       this.lbl_pin.Location = new System.Drawing.Point(178, 76);
       this.lbl_pin.Name = "lbl_pin";
-      this.lbl_pin.Size = new System.Drawing.Size(240, 36);
+      this.lbl_pin.Size = new System.Drawing.Size(240, 40);
       this.lbl_pin.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
       // 
       // digits
