@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Windows.Forms;
 using LCD.Types;
 using LCD_Display;
 using Xunit;
@@ -18,6 +20,32 @@ public class HostEventTests
     Assert.True(Display.Event(LCD_EVENT.CARD_EXTRACTED, ""));
     Assert.False(Display.Form.IsInsertedCardValidated);
     Assert.True(Display.WaitFor(() => Display.Form.CurrentBody == TYPE_BODY.VOID));
+
+    // MAIN stays after a player's card, without its holder.
+    Display.Event(LCD_EVENT.CARD_INSERTED, "PLAYER|Lucia Ferrer|1|0");
+    Display.Event(LCD_EVENT.CARD_EXTRACTED, "");
+    Assert.Equal(TYPE_BODY.MAIN, Display.Form.CurrentBody);
+    Assert.True(Display.WaitFor(() => Display.Find(Display.Form.Body.Main, "lbl_player_name").Text == ""));
+  }
+
+  [Fact]
+  public void ReserveButtonsShowTheProviderAndTheReservedAmountInTheirRoom()
+  {
+    Display.Event(LCD_EVENT.PARAMETERS, "GameGateway=1");
+    Display.Event(LCD_EVENT.PARAMETERS, "ReserveCredit=1");
+    Display.Event(LCD_EVENT.PARAMETERS, "ProviderName=AcmeGames");
+    Display.Event(LCD_EVENT.CARD_INSERTED, "PLAYER|Ana Lopez|1|0");
+    Display.Ui(() => Display.Form.BindContainer(TYPE_BODY.RESERVED_MENU));
+    foreach (var button in new[] { (LCD_Display.Controls.uc_button)Display.Find(Display.Form.Body.Main, "btn_game_gateway_reserve"),
+                                   (LCD_Display.Controls.uc_button)Display.Find(Display.Form.Body.ReservedMenu, "uc_button_reserved_transfer") })
+    {
+      Assert.True(Display.WaitFor(() => button.Text_Literal == String.Format(Resource.GetString("TITLE_RESERVED_CREDIT"), "AcmeGames") + "\n$0.00"));
+      Size room = Display.Ui(() => new Size(button.Text_Width - button.Text_Padding.Horizontal, button.Height));
+      Size text = Display.Ui(() => TextRenderer.MeasureText(button.Text_Literal, button.Text_Font, room, TextFormatFlags.WordBreak));
+      Assert.True(text.Width <= room.Width && text.Height <= room.Height, text + " in " + room);
+    }
+    Display.Event(LCD_EVENT.PARAMETERS, "GameGateway=0");
+    Display.Event(LCD_EVENT.PARAMETERS, "ReserveCredit=0");
   }
 
   [Fact]
@@ -91,6 +119,9 @@ public class HostEventTests
     Assert.True(Display.Event(LCD_EVENT.TERMINAL_RESERVE, "1|Terminal busy|0"));
     Assert.True(Display.WaitFor(() => Display.Form.CurrentBody == TYPE_BODY.TERMINAL_RESERVE));
     Assert.False(Display.Form.IsTerminalReserved);
+    // A second answer on the screen already up is shown too.
+    Assert.True(Display.Event(LCD_EVENT.TERMINAL_RESERVE, "7|Machine already reserved|0"));
+    Assert.True(Display.WaitFor(() => ((LCD_Display.Controls.uc_button)Display.Find(Display.Form.Body.TerminalReserve, "uc_label_message")).Text_Literal == "Machine already reserved"));
   }
 
   [Fact]
@@ -119,6 +150,11 @@ public class HostEventTests
     Assert.Equal(TARGET_BROWSER.TERMINAL_DRAW, Display.Form.BrowserTarget);
     Assert.Contains("AccountId=123456", Display.Form.TerminalDrawNavigationParams.Params);
     Assert.True(Display.WaitFor(() => Display.Form.CurrentBody == TYPE_BODY.BROWSER));
+
+    // A draw page that is closing is not updated: the draw starts again.
+    Display.Ui(() => { Display.Form.BrowserState = STATUS_BROWSER.HIDE; Display.Form.UnInstanceBrowser(); });
+    Assert.True(Display.Event(LCD_EVENT.TERMINAL_DRAW, "http://draw.localhost/@LANG/|100|1|500|10000|30|0|T|true|0|654321|1|"));
+    Assert.NotEqual(STATUS_BROWSER.HIDE, Display.Form.BrowserState);
     Display.Event(LCD_EVENT.PARAMETERS, "TerminalDraw=0");
     Display.Ui(() =>
     {

@@ -46,7 +46,11 @@ namespace LCD_Display
           _form.BindContainer();
           break;
         case LCD_EVENT.CARD_EXTRACTED:
+          HolderName = String.Empty;
           _form.ExtractCard();
+          // MAIN stays up after a player's card: it is drawn again without the holder.
+          if (_form.CurrentBody == TYPE_BODY.MAIN)
+            _form.Body.Main.Bind();
           break;
         case LCD_EVENT.OPERATOR_LOGIN:
           _form.OperatorLogin(Int32.Parse(Fields[0]), ParseEnum<TYPE_CARD>(Fields[1]));
@@ -114,11 +118,9 @@ namespace LCD_Display
           break;
         case LCD_EVENT.TERMINAL_DRAW:
           _form.TerminalDrawNavigationParams = new TerminalDrawNavigationParams(Parameters, this);
-          if (_form.BrowserActive && _form.BrowserTarget == TARGET_BROWSER.TERMINAL_DRAW)
-          {
-            _form.UpdateTerminalDrawBrowser();
-          }
-          else
+          // Only an open draw page (INIT to RUNNING) takes the new parameters; else the draw starts.
+          if (!(_form.BrowserTarget == TARGET_BROWSER.TERMINAL_DRAW && _form.BrowserState >= STATUS_BROWSER.INIT
+            && _form.BrowserState <= STATUS_BROWSER.RUNNING && _form.UpdateTerminalDrawBrowser()))
           {
             _form.BrowserTarget = TARGET_BROWSER.TERMINAL_DRAW;
             _form.StartBrowser();
@@ -126,7 +128,11 @@ namespace LCD_Display
           break;
         case LCD_EVENT.TERMINAL_RESERVE:
           _form.Body.TerminalReserve.SetInfo(Int32.Parse(Fields[0]), Fields[1], Int32.Parse(Fields[2]));
-          _form.BindContainer(TYPE_BODY.TERMINAL_RESERVE);
+          // The screen already up is bound again to show the answer.
+          if (_form.CurrentBody == TYPE_BODY.TERMINAL_RESERVE)
+            _form.Body.TerminalReserve.Bind();
+          else
+            _form.BindContainer(TYPE_BODY.TERMINAL_RESERVE);
           break;
         case LCD_EVENT.MOBIBANK_STATUS:
           LCD_MOBIBANK_RECHARGE_NOTIFICATION _recharge = new LCD_MOBIBANK_RECHARGE_NOTIFICATION();

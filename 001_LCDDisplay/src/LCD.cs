@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -302,7 +303,7 @@ namespace LCD_Display
 
     /// <summary>
     /// Shows the game-gateway balance: the whole balance when Total, else the reserved part; in
-    /// AmountLabel when given, otherwise on the button's second line.
+    /// AmountLabel when given, otherwise on the button under its caption.
     /// </summary>
     public void RefreshBalanceGameGateway(uc_button Button, Label AmountLabel, Boolean Total)
     {
@@ -315,7 +316,21 @@ namespace LCD_Display
         if (AmountLabel != null)
           AmountLabel.SetPropertyValue("Text", _amount);
         else if (Button != null)
-          Button.SetPropertyValue("Text_Literal", Button.Text_Literal.Split('\n')[0] + "\n" + _amount);
+        {
+          // The reserve screens' caption over the amount, in a font small enough for both: under
+          // Mono a label leaves out every line that does not fit it whole.
+          String _text = String.Format(Resource.GetString("TITLE_RESERVED_CREDIT"), m_params.GameGateWayParameters.ProviderName) + "\n" + _amount;
+          Font _font = Button.Text_Font;
+          Size _room = new Size(Button.Text_Width - Button.Text_Padding.Horizontal, Button.Height);
+          Size _size = TextRenderer.MeasureText(_text, _font, _room, TextFormatFlags.WordBreak);
+          while (_font.Size > 6 && (_size.Width > _room.Width || _size.Height > _room.Height))
+          {
+            _font = new Font(_font.FontFamily, _font.Size - 1, _font.Style);
+            _size = TextRenderer.MeasureText(_text, _font, _room, TextFormatFlags.WordBreak);
+          }
+          Button.SetPropertyValue("Text_Font", _font);
+          Button.SetPropertyValue("Text_Literal", _text);
+        }
       }
       catch (Exception ex)
       {
