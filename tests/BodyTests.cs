@@ -1,5 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using LCD.Types;
 using LCD_Display;
 using LCD_Display.Controls;
@@ -38,7 +41,17 @@ public class BodyTests
   public void ConfigurationIsReachedFromTheKeyboardOverTheWholeWidth()
   {
     Display.Event(LCD_EVENT.KEYBOARD, "");
-    Display.Tap(Display.Form.Body.Keyboard, "btn_configuration");
+    File.WriteAllText("LCDTouch.Configuration.cfg", "[Mouse]=0\r\n[Memory]=1\r\n");
+    try
+    {
+      Display.Tap(Display.Form.Body.Keyboard, "btn_configuration");
+      Assert.True(((uc_check)Display.Find(Display.Form.Body.Configuration, "chk_memory")).Value);
+    }
+    finally
+    {
+      File.Delete("LCDTouch.Configuration.cfg");
+      Display.Lcd.Config.MemoryLog = false;
+    }
     Assert.Equal(TYPE_BODY.CONFIGURATION, Display.Form.CurrentBody);
     Assert.Equal(0, Display.Ui(() => Display.Form.pnl_menu.Width));
 
@@ -51,6 +64,47 @@ public class BodyTests
     Display.Tap(Display.Form.Body.Keyboard, "btn_key_27");
     Assert.Equal(TYPE_BODY.VOID, Display.Form.CurrentBody);
     Assert.NotEqual(0, Display.Ui(() => Display.Form.pnl_menu.Width));
+  }
+
+  [Fact]
+  public void KeyboardFormSendsEachKeyOnce()
+  {
+    Display.Start();
+    lock (Display.Keys) Display.Keys.Clear();
+    Display.Ui(() =>
+    {
+      using (frm_keyboard form = new frm_keyboard())
+      {
+        form.LCD = Display.Lcd;
+        // A key typed while the keyboard control has the focus, as Windows Forms hands it on.
+        object[] key = { Message.Create(form.KeyBoard.Handle, 0x102 /* WM_CHAR */, (IntPtr)'5', IntPtr.Zero) };
+        typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.KeyBoard, key);
+      }
+    });
+    Assert.Equal(new[] { (int)'5' }, Display.Keys.ToArray());
+  }
+
+  [Fact]
+  public void SelectedAmountButtonIsEnabledAgain()
+  {
+    uc_button amount = (uc_button)Display.Find(Display.Form.Body.CreditTransfer, "btn_all");
+    Display.Ui(() =>
+    {
+      amount.IsEnabled = true;
+      amount.SetPressedBackgroundColor();
+      amount.IsEnabled = false;
+      amount.IsEnabled = true;
+      Display.Form.SelectedButton = null;
+    });
+    Assert.True(amount.IsEnabled && amount.Enabled);
+  }
+
+  [Fact]
+  public void RafflesBodyListsTheDraws()
+  {
+    Display.Ui(() => Display.Form.BindContainer(TYPE_BODY.RAFFLES));
+    uc_list list = (uc_list)Display.Find(Display.Form.Body.Raffles, "uc_list_item");
+    Assert.True(Display.WaitFor(() => list.ItemList != null && list.ItemList.Count == 3));
   }
 
   [Fact]

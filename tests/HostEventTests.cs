@@ -82,6 +82,14 @@ public class HostEventTests
 
     Assert.True(Display.Event(LCD_EVENT.CLOSE_WAIT_MESSAGE, ""));
     Assert.True(Display.WaitFor(() => !Display.Form.Message.IsShowingMessage));
+
+    // A message without a time limit is not closed by the timer of the message before it.
+    Display.Ui(() => Display.Form.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.INFORMATION, "MESSAGE_PLEASE_WAIT", 1500)));
+    Assert.True(Display.WaitFor(() => Display.Form.Message.IsShowingMessage && Display.Form.Message.IdNLS == "MESSAGE_PLEASE_WAIT"));
+    Display.Ui(() => Display.Form.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.INFORMATION, "TRANSFER_OK", 0)));
+    Assert.True(Display.WaitFor(() => Display.Form.Message.IdNLS == "TRANSFER_OK"));
+    System.Threading.Thread.Sleep(2500);
+    Assert.True(Display.Ui(() => Display.Form.Message.IsShowingMessage));
   }
 
   [Fact]
@@ -155,6 +163,9 @@ public class HostEventTests
     Display.Ui(() => { Display.Form.BrowserState = STATUS_BROWSER.HIDE; Display.Form.UnInstanceBrowser(); });
     Assert.True(Display.Event(LCD_EVENT.TERMINAL_DRAW, "http://draw.localhost/@LANG/|100|1|500|10000|30|0|T|true|0|654321|1|"));
     Assert.NotEqual(STATUS_BROWSER.HIDE, Display.Form.BrowserState);
+    // A draw string without its fields is refused and the draw keeps its parameters.
+    Assert.False(Display.Event(LCD_EVENT.TERMINAL_DRAW, "http://draw.localhost/@LANG/|100"));
+    Assert.Contains("AccountId=654321", Display.Form.TerminalDrawNavigationParams.Params);
     Display.Event(LCD_EVENT.PARAMETERS, "TerminalDraw=0");
     Display.Ui(() =>
     {

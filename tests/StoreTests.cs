@@ -20,4 +20,22 @@ public class StoreTests
     }
     finally { Directory.SetCurrentDirectory(old); }
   }
+
+  [Fact]
+  public void InstallPackageIsRunOnlyFromTheLibrarysFolder()
+  {
+    string old = Directory.GetCurrentDirectory();
+    string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+    Directory.CreateDirectory(dir);
+    // A package that installs cleanly (exit code 0) is deleted once it has run.
+    string package = Path.Combine(dir, "LCD_007.wpk");
+    File.Copy("/bin/true", package);
+    try
+    {
+      Directory.SetCurrentDirectory(dir);
+      Assert.Null(new LCD_StoreManager().Model(7));
+    }
+    finally { Directory.SetCurrentDirectory(old); }
+    Assert.True(File.Exists(package));
+  }
 }

@@ -18,6 +18,8 @@ namespace LCD_Display
   {
 	  [System.Runtime.InteropServices.DllImport("kernel32.dll")]
     private static extern bool CreateProcess(string lpApplicationName, string lpCommandLine, IntPtr lpProcessAttributes, IntPtr lpThreadAttributes, bool bInheritHandles, uint dwCreationFlags, IntPtr lpEnvironment, string lpCurrentDirectory, ref STARTUPINFO lpStartupInfo, out PROCESS_INFORMATION lpProcessInformation); 
+	  [System.Runtime.InteropServices.DllImport("kernel32.dll")]
+    private static extern bool CloseHandle(IntPtr hObject);
 
     /// <summary>
     /// Example: a 1024x600 configuration with an 800x296 form gives WidthRatio 1.28 and HeightRatio
@@ -236,7 +238,12 @@ namespace LCD_Display
 
       try
       {
-        CreateProcess(null, Process, IntPtr.Zero, IntPtr.Zero, false, 0x8000000, IntPtr.Zero, null, ref si, out pi);
+        if (!CreateProcess(null, Process, IntPtr.Zero, IntPtr.Zero, false, 0x8000000, IntPtr.Zero, null, ref si, out pi))
+        {
+          return false;
+        }
+        CloseHandle(pi.hProcess);
+        CloseHandle(pi.hThread);
         return true;
       }
       catch (Exception _ex)
@@ -571,15 +578,15 @@ namespace LCD_Display
         req.Timeout   = 10000;
         req.KeepAlive = false ;
         System.Net.HttpWebResponse res = (System.Net.HttpWebResponse)req.GetResponse();
-        res.Close();
         System.Net.HttpStatusCode _status_code = res.StatusCode;
+        res.Close();
 
         if (_status_code == System.Net.HttpStatusCode.OK)
         {
           return true;
         }
 
-        Log.Add(TYPE_LCD_MESSAGE.COMMON, String.Format("**CanNavigate: StatusCode: {0}", res.StatusCode.ToString()));
+        Log.Add(TYPE_LCD_MESSAGE.COMMON, String.Format("**CanNavigate: StatusCode: {0}", _status_code.ToString()));
         return false;
       }
       catch (System.Net.WebException _ex)
@@ -653,7 +660,7 @@ namespace LCD_Display
           if ( size < Sizes[_idx] )
           {
             _index = Math.Max((_idx + Adjust - 1), 0);
-            _aux   = (_idx < Adjust ? Sizes[0] : Sizes[_index]);
+            _aux   = Sizes[_index];
             break;
           }
         }

@@ -117,7 +117,11 @@ namespace LCD_Display
           _form.SASParams.FBParams = (SASParams.FBSASParams)_fb;
           break;
         case LCD_EVENT.TERMINAL_DRAW:
-          _form.TerminalDrawNavigationParams = new TerminalDrawNavigationParams(Parameters, this);
+          TerminalDrawNavigationParams _draw = new TerminalDrawNavigationParams(Parameters, this);
+          // An instruction that does not parse is refused; the draw keeps its parameters.
+          if (!_draw.ParamsOk)
+            throw new FormatException("TERMINAL_DRAW: " + Parameters);
+          _form.TerminalDrawNavigationParams = _draw;
           // Only an open draw page (INIT to RUNNING) takes the new parameters; else the draw starts.
           if (!(_form.BrowserTarget == TARGET_BROWSER.TERMINAL_DRAW && _form.BrowserState >= STATUS_BROWSER.INIT
             && _form.BrowserState <= STATUS_BROWSER.RUNNING && _form.UpdateTerminalDrawBrowser()))

@@ -168,9 +168,8 @@ namespace LCD_Display
                 {
                     using (StreamWriter SW = File.AppendText(Log.FilePath))
                     {
-                        // Example line: " 05/03/2024 02:15:07 -   Error: text". Because "hh" is a
-                        // 12-hour clock with no AM/PM, 2 PM and 2 AM look the same.
-                        SW.WriteLine(" {0} - {1} {2}", Type == TYPE_LCD_MESSAGE.TYPE_EMPTY ? String.Empty : DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss"), GetTypeErrorString(Type), Message);
+                        // Example line: " 05/03/2024 14:15:07 -   Error: text", on a 24-hour clock.
+                        SW.WriteLine(" {0} - {1} {2}", Type == TYPE_LCD_MESSAGE.TYPE_EMPTY ? String.Empty : DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"), GetTypeErrorString(Type), Message);
                         SW.Flush();
                     }
                 } // fi
@@ -197,8 +196,10 @@ namespace LCD_Display
             }
             catch (Exception e)
             {
-                // At this point InitializedLog is still false, so this error report is dropped.
+                // At this point InitializedLog is still false, so this error report is dropped. The
+                // error goes on to SetLogger, which keeps the logger off and reports it.
                 Log.Add(e);
+                throw;
             }
         } // CreateLogFile
 

@@ -207,7 +207,7 @@ namespace LCD_Display
         {
           Init(Constants.TYPE_LANGUAGE_ENGLISH);
 
-          return GetString(Name);
+          return GetString(Name, DefaultMSG);
         }
 
         // The ResourceManager falls back through parent cultures to the neutral resources. It

@@ -159,9 +159,8 @@ namespace LCD_Display
 
         public TerminalDrawNavigationParams(String Params, LCD Lcd)
         {
-            // ParamsOk is set to true here and is never set to false anywhere in this class, so it
-            // does not report whether parsing succeeded.
-            ParamsOk = true;
+            // ParamsOk turns true only when the instruction has the expected number of fields.
+            ParamsOk = false;
             this.Lcd = Lcd;
 
             if(!string.IsNullOrEmpty(Params))
@@ -183,9 +182,10 @@ namespace LCD_Display
 
                 // Exactly 13 fields are required, although positions only go up to 11, so a
                 // well-formed instruction carries one trailing field that is never read. With any
-                // other count every property keeps its default, yet ParamsOk stays true.
+                // other count every property keeps its default and ParamsOk stays false.
                 if (_params.Length == NUM_PARAMS)
                 {
+                    ParamsOk = true;
                     Url = _params[POSITION_URL];
 
                     if (long.TryParse(_params[POSITION_BET_AMOUNT], NumberStyles.Integer, CultureInfo.InvariantCulture, out _aux_amount))

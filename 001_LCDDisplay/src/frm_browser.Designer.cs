@@ -17,6 +17,10 @@ namespace LCD_Display
       {
         components.Dispose();
       }
+      if (disposing && (TimerWB != null))
+      {
+        TimerWB.Dispose();
+      }
       base.Dispose(disposing);
     }
 

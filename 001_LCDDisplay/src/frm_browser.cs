@@ -100,6 +100,7 @@ namespace LCD_Display
     public frm_browser()
     {
       InitTimer();
+      InitializeComponent();
       InitBrowser();
     }
 
@@ -571,9 +572,9 @@ namespace LCD_Display
 
       public void Exit()
       {
-        m_form_interaction.MainForm.StopBrowser();
         if (m_form_interaction.MainForm != null)
         {
+          m_form_interaction.MainForm.StopBrowser();
           m_form_interaction.MainForm.CloseBrowser(true);
         }
         else

@@ -142,6 +142,9 @@ namespace LCD_Display
     {
       try
       {
+        // The form previews every key (KeyPreview): marked handled here, it is not raised again
+        // by the child control that has the focus.
+        e.Handled = true;
         // Escape (ASCII 27) starts logout. Every other character goes to the LCD as its numeric
         // code.
         if (e.KeyChar == (char)27)
@@ -219,10 +222,11 @@ namespace LCD_Display
     {
       this.StartPosition = FormStartPosition.Manual;
 
+      // The form may be created before its LCD is set; it then has no configured location.
       // When no configured location is applied and no debugger is attached, the form moves up by
       // the top panel's height so that panel sits off-screen. With the designer height of 20, the
       // form lands at (0, -20).
-      if (!Functions.SetLocation(this, this.LCD.Config))
+      if (!Functions.SetLocation(this, this.LCD != null ? this.LCD.Config : null))
       {
         if (!Debugger.IsAttached)
         {
@@ -292,6 +296,10 @@ namespace LCD_Display
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+      if (disposing && (m_auto_logout_timer != null))
+      {
+        m_auto_logout_timer.Dispose();
       }
       base.Dispose(disposing);
     }

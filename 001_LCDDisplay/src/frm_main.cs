@@ -420,8 +420,11 @@ namespace LCD_Display
       catch (Exception ex)
       {
         Log.Add(ex);
-        // Force to extract card.
-        ExtractCard(true);
+        // Force to extract card, once: a forced extraction that fails is not tried again.
+        if (!ForzeExtractCard)
+        {
+          ExtractCard(true);
+        }
       }
     }
 
@@ -975,9 +978,11 @@ namespace LCD_Display
           // Open Image in File Mode
           Image img = null;
 
+          // A copy is kept: an image read from a stream needs that stream for as long as it lives.
           using (FileStream stream = new FileStream(logo, FileMode.Open, FileAccess.Read))
+          using (Image _file_image = Image.FromStream(stream))
           {
-            img = Image.FromStream(stream);
+            img = new Bitmap(_file_image);
           }
           // Set Image
           pnl_logo_top.BackgroundImage = img;
@@ -1296,6 +1301,7 @@ namespace LCD_Display
       {
         // Timer.Interval must be positive. A zero or negative Interval throws and is only logged,
         // with the timer not started.
+        TimerCallAttendant.Tick -= new EventHandler(HideCallAttendant_Tick);
         TimerCallAttendant.Tick += new EventHandler(HideCallAttendant_Tick);
         TimerCallAttendant.Interval = Interval;
         TimerCallAttendant.Start();
@@ -2518,6 +2524,7 @@ namespace LCD_Display
         }
         else
         {
+          TimeBetweenClicks.Tick -= new EventHandler(RestartTimeBetweenClicks);
           TimeBetweenClicks.Tick += new EventHandler(RestartTimeBetweenClicks);
           TimeBetweenClicks.Interval = TimerInterval;
           TimeBetweenClicks.Start();

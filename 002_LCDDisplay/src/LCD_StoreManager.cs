@@ -35,8 +35,11 @@ namespace LCD_Display
                     // in folder LCD_007.
                     Store = string.Format("LCD_{0}.dll", Model.ToString("000"));
                     string Folder = string.Format("LCD_{0}", Model.ToString("000"));
-                    string WpkPackage = string.Format("LCD_{0}.wpk", Model.ToString("000"));
-                    string Exe = string.Format("LCD_{0}.exe", Model.ToString("000"));
+                    // The install package is run only from this library's own folder, never from
+                    // the current working directory.
+                    string InstallFolder = Path.GetDirectoryName(typeof(LCD_StoreManager).Assembly.Location);
+                    string WpkPackage = Path.Combine(InstallFolder, string.Format("LCD_{0}.wpk", Model.ToString("000")));
+                    string Exe = Path.Combine(InstallFolder, string.Format("LCD_{0}.exe", Model.ToString("000")));
 
                     // Check if wpk, if exists then install and exit
                     if (File.Exists(WpkPackage))
@@ -46,13 +49,15 @@ namespace LCD_Display
                             // The package is copied to an .exe because Process.Start launches by
                             // file name; the copy is always removed afterwards.
                             File.Copy(WpkPackage, Exe, true);
-                            Process proc = Process.Start(Exe, "-y");
-                            proc.WaitForExit();
-                            // The package is deleted only after a clean exit, so a failed install
-                            // is retried on the next call.
-                            if (proc.ExitCode == 0)
-                                try { File.Delete(WpkPackage); }
-                                catch { }
+                            using (Process proc = Process.Start(Exe, "-y"))
+                            {
+                                proc.WaitForExit();
+                                // The package is deleted only after a clean exit, so a failed install
+                                // is retried on the next call.
+                                if (proc.ExitCode == 0)
+                                    try { File.Delete(WpkPackage); }
+                                    catch { }
+                            }
                         }
                         catch { }
                         finally

@@ -272,8 +272,7 @@ namespace LCD_Display.Common
                     while ((_line = _file.ReadLine()) != null)
                     {
                         // The key is matched anywhere in the line, not only at its start, and each
-                        // key is tested independently. Unknown lines are skipped, including
-                        // [Memory], which no branch here reads.
+                        // key is tested independently. Unknown lines are skipped.
                         if (_line.Contains("[Resolution]="))
                         {
                             if (!SetResolution(_line))
@@ -309,6 +308,14 @@ namespace LCD_Display.Common
                         if (_line.Contains("[Development]="))
                         {
                             if (!SetDevelopment(_line))
+                            {
+                                return false;
+                            }
+                        }
+
+                        if (_line.Contains("[Memory]="))
+                        {
+                            if (!SetMemory(_line))
                             {
                                 return false;
                             }
@@ -413,14 +420,15 @@ namespace LCD_Display.Common
                 {
                     this.Development.Enabled = _split[0] == "1";
                     this.Development.Level = 9;
+                    Int32 _level;
 
                     if (_split.Length == 2)
                     {
-                        if (Int32.TryParse(_split[1], out this.Development.Level))
+                        if (Int32.TryParse(_split[1], out _level))
                         {
                             // Reverses the "- 200" applied in SaveConfigFile. A level of 9 is
                             // saved as 0, because Max clamps it, and then reads back as 200.
-                            this.Development.Level += 200;
+                            this.Development.Level = _level + 200;
 
                             return true;
                         }

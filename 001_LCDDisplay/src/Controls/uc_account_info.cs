@@ -108,8 +108,8 @@ namespace LCD_Display.Controls
                 ActualPointsGenerated -= Math.Max(progress_bar_init.Size.Width, 0);
 
                 // The cast drops the fraction, giving 52. The cap of 241 keeps the start piece
-                // plus the middle within the 251 track.
-                ActualPointsGenerated = Math.Min((int)ActualPointsGenerated, 241);                
+                // plus the middle within the 251 track, and a bar shorter than the start piece is 0.
+                ActualPointsGenerated = Math.Max(Math.Min((int)ActualPointsGenerated, 241), 0);                
 
 
                 Font puntosDecimal = this.FONT_MYRIAD_PRO_REGULAR_BOLD_14;

@@ -512,7 +512,7 @@ namespace LCD_Display.Controls
       {
         base.Bind();
 
-        if (!MainForm.OnlyAccountInfo)
+        if (MainForm.OnlyAccountInfo)
         {
           SafeInvokeExt.SetPropertyValue((Control)btn_raffles, "Visible", false);
           SafeInvokeExt.SetPropertyValue((Control)btn_raffles, "IsEnabled", false);
@@ -786,6 +786,7 @@ namespace LCD_Display.Controls
         SafeInvokeExt.SetPropertyValue((Control) btn_gift, "IsEnabled", (false));
         SafeInvokeExt.SetPropertyValue((Control) btn_exchanges, "IsEnabled", (false));
         SafeInvokeExt.SetPropertyValue((Control) btn_game_gateway, "IsEnabled", (false));
+        SafeInvokeExt.SetPropertyValue((Control) btn_food_beverage, "IsEnabled", (false));
 
         SafeInvokeExt.SetPropertyValue((Control) btn_account_info, "Visible", (false));
         SafeInvokeExt.SetPropertyValue((Control) btn_raffles, "Visible", (false));
@@ -793,6 +794,7 @@ namespace LCD_Display.Controls
         SafeInvokeExt.SetPropertyValue((Control) btn_gift, "Visible", (false));
         SafeInvokeExt.SetPropertyValue((Control) btn_exchanges, "Visible", (false));
         SafeInvokeExt.SetPropertyValue((Control) btn_game_gateway, "Visible", (false));
+        SafeInvokeExt.SetPropertyValue((Control) btn_food_beverage, "Visible", (false));
         SafeInvokeExt.SetPropertyValue((Control) lbl_amount_game_gateway, "Visible", (false));
       }
       catch (Exception _ex)

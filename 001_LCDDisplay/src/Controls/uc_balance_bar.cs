@@ -221,8 +221,9 @@ namespace LCD_Display.Controls
         {
             try
             {
-                // Label paddings are cleared first so padding from the previous style does not
-                // carry over.
+                // Paddings are cleared first so padding from the previous style does not carry
+                // over.
+                pnl_points.Padding = new Padding(0, 0, 0, 0);
                 lbl_points.Padding = new Padding(0, 0, 0, 0);
                 lbl_balance.Padding = new Padding(0, 0, 0, 0);
                 switch (Current_Style)
@@ -301,6 +302,9 @@ namespace LCD_Display.Controls
         {
             try
             {
+                // The fonts replaced here are disposed at the end.
+                Font _old_points = lbl_points.Font;
+                Font _old_balance = lbl_balance.Font;
                 //Points
                 if (TotalLength < 42)
                 {
@@ -327,8 +331,12 @@ namespace LCD_Display.Controls
                 }
                 // The sizes above are design sizes. Scaling is applied here to the freshly built
                 // font, so repeated calls do not compound.
+                Font _points = lbl_points.Font;
+                Font _balance = lbl_balance.Font;
                 lbl_points.Font = ScaleFont(lbl_points.Font);
                 lbl_balance.Font = ScaleFont(lbl_balance.Font);
+                foreach (Font _font in new Font[] { _old_points, _old_balance, _points, _balance })
+                    if (_font != lbl_points.Font && _font != lbl_balance.Font) _font.Dispose();
             }
             catch (Exception ex)
             {

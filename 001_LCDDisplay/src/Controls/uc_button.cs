@@ -160,9 +160,11 @@ namespace LCD_Display.Controls
                 {
                     if (value)
                     {
-                        // Check if button is selected
-                        if (IsSelectable && CurrentBody.MainForm.SelectedButton == ButtonCode)
+                        // The selected button is enabled with its pressed look kept.
+                        if (IsSelectable && CurrentBody != null && CurrentBody.MainForm != null && CurrentBody.MainForm.SelectedButton == ButtonCode)
                         {
+                            this.Enabled = value;
+                            pnl_container.Enabled = value;
                             return;
                         }
 

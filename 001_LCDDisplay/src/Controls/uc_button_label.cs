@@ -115,6 +115,7 @@ namespace LCD_Display.Controls
                                    _width - (_idx << 1) - 1,
                                    _height - (_idx << 1) - 1);
         }
+        _pen.Dispose();
       }
       catch (Exception ex)
       {

@@ -245,9 +245,9 @@ namespace LCD_Display.Controls
         {
             set
             {
-                // Grows or shrinks the whole control by the label's change in width. For example,
-                // a label going from 147 to 200 adds 53 to Total_Width.
-                this.Total_Width += value - this.lbl_description.Width;
+                // The whole control is the label beside the fixed-width track. For example, a
+                // label of 200 beside a 64 track gives a Total_Width of 264.
+                this.Total_Width = value + this.pnl_color.Width;
             }
             get
             {
@@ -426,6 +426,7 @@ namespace LCD_Display.Controls
                     // widths are 63 and then 61, and the second rectangle is offset by 1.
                     e.Graphics.DrawRectangle(p, _x + n, _y + n, _width - (n << 1) - 1, _height - (n << 1) - 1);
                 }
+                p.Dispose();
             }
             catch (Exception ex)
             {

@@ -129,7 +129,10 @@ namespace LCD_Display.Controls
                 // Initialize runs before its values are copied into the controls. ShowUserMessage
                 // runs last so that any message set during these steps is displayed.
                 Config.Initialize();
+                // SetFormValues drops a stale message; the one this load set is kept.
+                LCDConfiguration.Message _load_message = Config.UserMessage;
                 SetFormValues();
+                Config.UserMessage = Config.UserMessage ?? _load_message;
                 ShowUserMessage();
                 BringToFront();
             }
@@ -467,13 +470,15 @@ namespace LCD_Display.Controls
                             break;
                         }
                 }
+                return;
             }
             catch (Exception e)
             {
                 Log.Add(e);
             }
 
-            Config.SetErrorMessage(Resource.GetString("KEYBOARD_SUCCESS_SAVE_FORM"));
+            // This is reached only through the catch above.
+            Config.SetErrorMessage(Resource.GetString("KEYBOARD_ERROR_SET_FORM"));
         }
 
 

@@ -1056,7 +1056,8 @@ namespace LCD_Display.Controls
       set
       {
         m_can_transfer = value;
-        btn_transfer_TITO.IsEnabled = value;
+        // The TITO transfer also needs an amount picked.
+        btn_transfer_TITO.IsEnabled = value && (m_credit_to_transfer_value > 0);
         btn_transfer_cashless.IsEnabled = value;
       }
     }
@@ -1477,13 +1478,14 @@ namespace LCD_Display.Controls
         }
           
         btn_transfer_cashless.SetPropertyValue("IsEnabled", HaveBalance);
-        btn_cancel_cashless.SetPropertyValue("IsEnabled", HaveBalance);
+        // Cancel leaves the panel, so it stays enabled without a balance.
+        btn_cancel_cashless.SetPropertyValue("IsEnabled", true);
 
         lbl_transfering.SetPropertyValue("Visible", false);
 
         // The TITO buttons are also gated on having any balance, so this runs in both modes.
         btn_transfer_TITO.SetPropertyValue("IsEnabled", HaveBalance);
-        btn_cancel_TITO.SetPropertyValue("IsEnabled", HaveBalance);
+        btn_cancel_TITO.SetPropertyValue("IsEnabled", true);
         
         lbl_transfering_tito.SetPropertyValue("Visible", false);
       }
@@ -1602,14 +1604,16 @@ namespace LCD_Display.Controls
       {
         MainForm.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(120000));
 
-        // The button is disabled and the progress label shown before the connection check, so this
-        // state also holds on the early return.
+        // The button is disabled and the progress label shown before the connection check; the
+        // early return puts both back, as nothing is sent.
         btn_transfer_cashless.SetPropertyValue("IsEnabled", false);
         lbl_transfering.SetPropertyValue("Visible", true);
 
         if (!CanTransfer)
         {
           Log.Add(TYPE_LCD_MESSAGE.MSG_WARNING, "Cannot init credit transfer. Not Connected.");
+          btn_transfer_cashless.SetPropertyValue("IsEnabled", true);
+          lbl_transfering.SetPropertyValue("Visible", false);
           return;
         }
 
@@ -1628,8 +1632,8 @@ namespace LCD_Display.Controls
     {
       try
       {
-        // The button is disabled and the progress label shown before the connection check, so this
-        // state also holds on the early return.
+        // The button is disabled and the progress label shown before the connection check; the
+        // early return puts both back, as nothing is sent.
         btn_transfer_TITO.SetPropertyValue("IsEnabled", false);
         lbl_transfering_tito.SetPropertyValue("Visible", true);
 
@@ -1638,6 +1642,8 @@ namespace LCD_Display.Controls
         if (!CanTransfer)
         {
           Log.Add(TYPE_LCD_MESSAGE.MSG_WARNING, "Cannot init credit transfer. Not Connected.");
+          btn_transfer_TITO.SetPropertyValue("IsEnabled", true);
+          lbl_transfering_tito.SetPropertyValue("Visible", false);
           return;
         }
 

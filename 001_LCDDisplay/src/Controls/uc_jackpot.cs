@@ -99,6 +99,10 @@ namespace LCD_Display.Controls
       {
         this.components.Dispose();
       }
+      if (disposing)
+      {
+        this.m_timer_close_jackpot.Dispose();
+      }
       base.Dispose(disposing);
     }
 

@@ -970,7 +970,9 @@ namespace LCD_Display.Controls
           // A null image hides the icon panel, leaving the label to fill the message area.
           pnl_image.Visible = Img != null;
           pnl_msg_container.Dock = DockStyle.Fill;
+          Font _old_font = lbl_message.Font;
           lbl_message.Font = _font;
+          _old_font.Dispose();
         }
       }
       catch (Exception _ex)
@@ -1027,12 +1029,15 @@ namespace LCD_Display.Controls
         }
         else
         {
-          // Zero means the message has no timers, so no new ones are created here.
+          // Zero means the message has no timers, so no new ones are created here and the
+          // previous message's auto-close timer is stopped.
           if (this.MaxTimeToShow != 0)
           {
             InitializeTimers();
             SetMessageTimers();
           }
+          else
+            UnbindAutoCloseMessageTimer();
         }
       }
       catch (Exception _ex)

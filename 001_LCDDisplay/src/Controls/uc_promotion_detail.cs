@@ -440,13 +440,16 @@ namespace LCD_Display.Controls
                 UInt64 reward = 0;
                 String reward_literal = "";
                 String process_literal = "";
+                // Reset first because the lines below append, so a previously loaded promotion
+                // cannot leak into this payload, even when a line before it throws.
+                GetItemXml = "";
 
                 // The reward is scaled by 100 and truncated to whole units, so a reward of 12.5
-                // becomes 1250. This scaled value is used for the formatted text, the plural
-                // choice and the request payload.
+                // becomes 1250. This scaled value is used for the formatted text and the request
+                // payload; the plural choice takes it in whole units, rounded up.
                 reward = (UInt64)(MainForm.SelectedItem.current_reward * 100);
                 reward_literal = MainForm.LCD.NumberToFormattedString(reward, true, true, true);
-                reward_literal = reward_literal + " " + GetTypeCreditString(MainForm.SelectedItem.promo_credit_type, reward);
+                reward_literal = reward_literal + " " + GetTypeCreditString(MainForm.SelectedItem.promo_credit_type, (reward + 99) / 100);
 
                 process_literal = Resource.GetString("PROMOTION_PROCESS_DESCRIPTION");
   
@@ -457,9 +460,6 @@ namespace LCD_Display.Controls
                 lbl_promotion_process_description.Text = process_literal.Replace("%", reward_literal);
                 lbl_current_reward.Text = reward_literal;
                 promotion_item.Item = MainForm.SelectedItem;
-                // Reset first because the lines below append, so a previously loaded promotion
-                // cannot leak into this payload.
-                GetItemXml = "";
                 // Each tag is closed with "</>". This string is sent unchanged by RedeemPromotion.
                 GetItemXml += @"<Id>" + "" + MainForm.SelectedItem.Id + "</>";
                 GetItemXml += @"<Reward>" + "" + reward + "</>";

@@ -67,7 +67,8 @@ namespace LCD_Display.Controls
 
           _itemList.Add(_item);
         }
-        
+
+        this.uc_list_item.Bind(_itemList);
       }
       catch (Exception _ex)
       {

@@ -198,13 +198,13 @@ namespace LCD_Display.Controls
         // Any type other than RESERVE, NONE included, takes the else branch.
         if (TypeReserve == TYPE_RESERVE.RESERVE)
         {
-          btn_reserve.SetInitialBackgroundColor();
-          btn_cancel_reserve.SetPressedBackgroundColor();
+          btn_reserve.SetPressedBackgroundColor();
+          btn_cancel_reserve.SetInitialBackgroundColor();
         }
         else
         {
-          btn_reserve.SetPressedBackgroundColor();
-          btn_cancel_reserve.SetInitialBackgroundColor();
+          btn_reserve.SetInitialBackgroundColor();
+          btn_cancel_reserve.SetPressedBackgroundColor();
         }
       }
       catch (Exception ex)
@@ -453,7 +453,7 @@ namespace LCD_Display.Controls
         // scheduled when a response arrives.
         MainForm.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddSeconds(120));
         // Every button goes off before sending, so a second request can't start while waiting.
-        // Within this class, SetControls turns them back on.
+        // Within this class, SetControls turns them back on, also when the request fails here.
         SafeInvokeExt.SetPropertyValue(btn_process, "IsEnabled", false);
         SafeInvokeExt.SetPropertyValue(btn_reserve, "IsEnabled", false);
         SafeInvokeExt.SetPropertyValue(btn_cancel_reserve, "IsEnabled", false);
@@ -478,6 +478,7 @@ namespace LCD_Display.Controls
       catch (Exception ex)
       {
         Log.Add(ex);
+        SetControls();
       }
     }
     #endregion

@@ -124,9 +124,11 @@ namespace LCD_Display.Controls
 				if (value)
 				{
 					// A selectable button that is the current selection keeps its pressed image
-					// and stays disabled, so re-enabling it is skipped entirely.
-					if (IsSelectable && MainForm.SelectedButton == ButtonCode)
+					// and is enabled without restyling.
+					if (IsSelectable && MainForm != null && CurrentBody != null && MainForm.SelectedButton == ButtonCode)
 					{
+						this.Enabled = value;
+						pnl_container.Enabled = value;
 						return;
 					}
 
@@ -243,9 +245,9 @@ namespace LCD_Display.Controls
 		public int MouseDown_Margin_Top
 		{
 			// The mouse-down image is expected to be shorter than the normal one; the height
-			// difference pushes content down so the button looks pressed. Both images must be set
-			// or this throws.
-			get { return Background_Image.Size.Height - Background_Image_MouseDown.Size.Height; }
+			// difference pushes content down so the button looks pressed. Without both images
+			// there is no offset.
+			get { return (Background_Image == null || Background_Image_MouseDown == null) ? 0 : Background_Image.Size.Height - Background_Image_MouseDown.Size.Height; }
 		}
 
 		[Category(".Style Properties")]

@@ -52,7 +52,8 @@ namespace LCD_Display.Controls {
                 // reserved terminal stays on this screen.
                 if (!MainForm.IsTerminalReserved && MilisecondsTimeLeft <= 0) {
                     InitParams();
-                    UnbindTerminalReserveTimer();
+                    // A new stopped timer replaces the spent one, ready for the next countdown.
+                    InitTimer();
                     MainForm.BindContainer(TYPE_BODY.MAIN);
                 }
             } catch (Exception e) {
