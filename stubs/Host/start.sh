@@ -17,7 +17,7 @@ rm -f /tmp/host-build.$$.log
 
 mkdir -p "$RUN"
 # LCD_Display.dll, LCD_Store.dll, the other dlls and the culture folders (es-MX).
-cp -r "$ROOT/001_LCDDisplay/bin/Release/net48/." "$RUN/"
+cp -r "$ROOT/LCD_Display/bin/Release/net48/." "$RUN/"
 cp "$ROOT"/stubs/Host/bin/Release/net48/Host.exe* "$ROOT"/stubs/Host/bin/Release/net48/Host.pdb "$ROOT/stubs/Host/host-data.txt" "$RUN/"
 
 cd "$RUN"
