@@ -1,6 +1,6 @@
 // Stands in for the terminal's host: its answers to the display's requests, read from
 // host-data.txt, and the display's enums and answer structs, taken by reflection from the
-// display's own assembly (the host references only the 002 library). README.md gives the format.
+// display's own assembly (the host references only the LCD_Store library). README.md gives the format.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

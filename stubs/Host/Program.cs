@@ -1,4 +1,4 @@
-// Stands in for the terminal's host: the process that loads the display through the 002 library
+// Stands in for the terminal's host: the process that loads the display through the LCD_Store library
 // (LCD_StoreManager.Model(5)), hands it the key, formatter and request handlers, answers its
 // requests from host-data.txt and sends it the events typed on standard input. It does the host's
 // part and no more.

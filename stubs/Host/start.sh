@@ -1,5 +1,5 @@
 #!/bin/bash
-# Stands in for the terminal's host: builds the solution, gathers the display, the 002 library,
+# Stands in for the terminal's host: builds the solution, gathers the display, the LCD_Store library,
 # Host.exe and host-data.txt in run/ at the repo root, and starts Host.exe there (under xvfb-run
 # when there is no $DISPLAY). Standard input goes through to Host.exe; arguments too (the port).
 set -e
