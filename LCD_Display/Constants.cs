@@ -50,7 +50,7 @@ namespace LCD_Display
 
     // EVENTS
     internal const Int32 WM_APP                 = 0x8000;
-    internal const Int32 WM_MOUSECLICK          = 0x210;
+    internal const Int32 WM_PARENTNOTIFY        = 0x210;
     internal const Int32 WM_XBUTTONDBLCLK       = 0X20D;
     internal const Int32 WM_XBUTTONDOWN         = 0X20B;
     internal const Int32 WM_XBUTTONUP           = 0X20C;
@@ -62,9 +62,9 @@ namespace LCD_Display
     /// <summary>
     /// These are the standard Windows button-down messages: left 0x201, right 0x204, middle 0x207.
     /// </summary>
-    internal const Int32 WM_MOUSE_LEFT_CLICK    = 0X201;
-    internal const Int32 WM_MOUSE_RIGHT_CLICK   = 0X204;
-    internal const Int32 WM_MOUSE_MID_CLICK     = 0x207;
+    internal const Int32 WM_LBUTTONDOWN         = 0X201;
+    internal const Int32 WM_RBUTTONDOWN         = 0X204;
+    internal const Int32 WM_MBUTTONDOWN         = 0x207;
 
     // VALUES
     // Values in milliseconds

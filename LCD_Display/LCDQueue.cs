@@ -123,7 +123,7 @@ namespace LCD_Display
     public LCD_Message(TYPE_LCD_MESSAGE TypeMessage, String Message)
     {
       // MinTime is 1000 ms. Init lowers it to MaxTime when MaxTime is smaller.
-      Init(MESSAGE_SOURCE.SAS_HOST, TypeMessage, Message, String.Empty, TYPE_MESSAGE_PRIORITY.NONE, 1000, GetDefaultMaxTimeValue(TypeMessage), false);
+      Init(MESSAGE_SOURCE.SAS_HOST, TypeMessage, Message, String.Empty, TYPE_MESSAGE_PRIORITY.NONE, Constants.DEFAULT_MINTIME_SHOWING_MESSAGE, GetDefaultMaxTimeValue(TypeMessage), false);
     }
 
     public LCD_Message(TYPE_LCD_MESSAGE TypeMessage, String Message, Int32 MaxTime)
@@ -134,34 +134,34 @@ namespace LCD_Display
 
     public LCD_Message(MESSAGE_SOURCE Source, TYPE_LCD_MESSAGE TypeMessage, String IdNLS)
     {
-      Init(Source, TypeMessage, IdNLS, String.Empty, TYPE_MESSAGE_PRIORITY.NONE, 1000, GetDefaultMaxTimeValue(TypeMessage), true);
+      Init(Source, TypeMessage, IdNLS, String.Empty, TYPE_MESSAGE_PRIORITY.NONE, Constants.DEFAULT_MINTIME_SHOWING_MESSAGE, GetDefaultMaxTimeValue(TypeMessage), true);
     }
 
     public LCD_Message(MESSAGE_SOURCE Source, TYPE_LCD_MESSAGE TypeMessage, String IdNLS, String DefaultIdNLS)
     {
-      Init(Source, TypeMessage, IdNLS, DefaultIdNLS, TYPE_MESSAGE_PRIORITY.NONE, 1000, GetDefaultMaxTimeValue(TypeMessage), true);
+      Init(Source, TypeMessage, IdNLS, DefaultIdNLS, TYPE_MESSAGE_PRIORITY.NONE, Constants.DEFAULT_MINTIME_SHOWING_MESSAGE, GetDefaultMaxTimeValue(TypeMessage), true);
     }
 
     public LCD_Message(TYPE_LCD_MESSAGE TypeMessage, String IdNLS, TYPE_MESSAGE_PRIORITY Priority)
     {
       // Source is read from the field before Init has set it, so it passes the enum's default
       // value, not SAS_HOST.
-      Init(Source, TypeMessage, IdNLS, String.Empty, Priority, 1000, GetDefaultMaxTimeValue(TypeMessage), true);
+      Init(Source, TypeMessage, IdNLS, String.Empty, Priority, Constants.DEFAULT_MINTIME_SHOWING_MESSAGE, GetDefaultMaxTimeValue(TypeMessage), true);
     }
 
     public LCD_Message(TYPE_LCD_MESSAGE TypeMessage, String IdNLS, String DefaultIdNLS, TYPE_MESSAGE_PRIORITY Priority)
     {
-      Init(Source, TypeMessage, IdNLS, DefaultIdNLS, Priority, 1000, GetDefaultMaxTimeValue(TypeMessage), true);
+      Init(Source, TypeMessage, IdNLS, DefaultIdNLS, Priority, Constants.DEFAULT_MINTIME_SHOWING_MESSAGE, GetDefaultMaxTimeValue(TypeMessage), true);
     }
 
     public LCD_Message(MESSAGE_SOURCE Source, TYPE_LCD_MESSAGE TypeMessage, String IdNLS, Int32 MaxTime)
     {
-      Init(Source, TypeMessage, IdNLS, String.Empty, TYPE_MESSAGE_PRIORITY.NONE, 1000, MaxTime, true);
+      Init(Source, TypeMessage, IdNLS, String.Empty, TYPE_MESSAGE_PRIORITY.NONE, Constants.DEFAULT_MINTIME_SHOWING_MESSAGE, MaxTime, true);
     }
 
     public LCD_Message(MESSAGE_SOURCE Source, TYPE_LCD_MESSAGE TypeMessage, String IdNLS, String DefaultIdNLS, Int32 MaxTime)
     {
-      Init(Source, TypeMessage, IdNLS, DefaultIdNLS, TYPE_MESSAGE_PRIORITY.NONE, 1000, MaxTime, true);
+      Init(Source, TypeMessage, IdNLS, DefaultIdNLS, TYPE_MESSAGE_PRIORITY.NONE, Constants.DEFAULT_MINTIME_SHOWING_MESSAGE, MaxTime, true);
     }
 
     /// <summary>
@@ -175,7 +175,7 @@ namespace LCD_Display
         return 1000;
       }
 
-      return TypeMessage == TYPE_LCD_MESSAGE.TYPE_ERROR ? 3250 : 2750;
+      return TypeMessage == TYPE_LCD_MESSAGE.TYPE_ERROR ? Constants.DEFAULT_MAXTIME_ERROR_SHOWING_MESSAGE : Constants.DEFAULT_MAXTIME_SHOWING_MESSAGE;
     }
 
     private int NewTransaction()
@@ -201,7 +201,7 @@ namespace LCD_Display
 
       // Plain TYPE_MESSAGE text is shown as it is. Only "MESSAGE_INSERT_CARD" is still looked up
       // as an NLS id.
-      if ((TypeMessage == TYPE_LCD_MESSAGE.TYPE_MESSAGE) && (Message != "MESSAGE_INSERT_CARD"))
+      if ((TypeMessage == TYPE_LCD_MESSAGE.TYPE_MESSAGE) && (Message != Constants.MESSAGE_INSERT_CARD))
       {
         IsNLS = false;
       }

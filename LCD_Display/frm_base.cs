@@ -1063,7 +1063,7 @@ namespace LCD_Display
         {
           if (this.Activities != null)
           {
-            this.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(120000));
+            this.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(Constants.DEFAULT_ACCOUNT_INFO_TIME));
           }
           m_account = new Account();
         }
@@ -1078,7 +1078,7 @@ namespace LCD_Display
         {
           if (this.Activities != null)
           {
-            this.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(120000));
+            this.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(Constants.DEFAULT_ACCOUNT_INFO_TIME));
           }
         }
         m_account = value;
@@ -1576,7 +1576,7 @@ namespace LCD_Display
         {
           // For a PIN-validated account with no background fetch running, this moves the
           // AccountInfo activity to 2 minutes in the past, so it is already due.
-          Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(-120000));
+          Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(-Constants.DEFAULT_ACCOUNT_INFO_TIME));
         }
 
         pnl_jackpot.Visible = true;
@@ -1733,7 +1733,7 @@ namespace LCD_Display
           // Technical screens hide the menu column and give the message panel the full width, 800
           // before scaling.
           pnl_menu.Width = 0;
-          pnl_msg.Width = ApplyScaleX(800);
+          pnl_msg.Width = ApplyScaleX(Constants.UCMessageValues.WIDTH_FULLSCREEN_PANEL);
         }
       }
       catch (Exception e)
@@ -1803,7 +1803,7 @@ namespace LCD_Display
       // message pending and no insert-card message shown) OR terminal reserved OR SAS flag bit
       // 0x80000 set. The last two force a rebind even while the body is already visible or a video
       // or message is pending.
-      return !Visible && !this.PlayVideoPending && !this.ShowMessagePending && !this.MessagePanel.ShowingInsertCardMessage || this.IsTerminalReserved || (this.SasFlags & 0x80000L) == 0x80000L;
+      return !Visible && !this.PlayVideoPending && !this.ShowMessagePending && !this.MessagePanel.ShowingInsertCardMessage || this.IsTerminalReserved || (this.SasFlags & Constants.SAS_FLAGS_RESERVE_EGM) == Constants.SAS_FLAGS_RESERVE_EGM;
     }
 
     /// <summary>
@@ -1815,7 +1815,7 @@ namespace LCD_Display
       try
       {
         // Actualizamos la última actividad
-        Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(120000));
+        Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(Constants.DEFAULT_ACCOUNT_INFO_TIME));
 
         // Eliminamos el evento
         if (Account != null)
@@ -1980,11 +1980,11 @@ namespace LCD_Display
         // The bundled VideoInit.flv is used only once (guarded by DefaultVideoInitialized), and
         // only when no current video is configured or its file is missing from the working
         // directory.
-        if (DefaultVideoInitialized == false && this.LCD != null && File.Exists("VideoInit.flv") && (String.IsNullOrEmpty(this.LCD.Video.CurrentVideo) || File.Exists(this.LCD.Video.CurrentVideo) == false))
+        if (DefaultVideoInitialized == false && this.LCD != null && File.Exists(Constants.FILENAME_VIDEO_INIT) && (String.IsNullOrEmpty(this.LCD.Video.CurrentVideo) || File.Exists(this.LCD.Video.CurrentVideo) == false))
         {
           LCD_RESOURCE Resource = this.LCD.Video;
 
-          Resource.CurrentVideo = "VideoInit.flv";
+          Resource.CurrentVideo = Constants.FILENAME_VIDEO_INIT;
           Resource.Exists = true;
           Resource.IsDefault = true;
 
@@ -2185,7 +2185,7 @@ namespace LCD_Display
           // Queued messages are shown only when data arrived within the 1000 ms wait. ShowVideo()
           // still runs on every pass, so video handling happens about once a second even when the
           // queue stays empty.
-          if (this.MessageQueue.WaitDataQueued(1000))
+          if (this.MessageQueue.WaitDataQueued(Constants.DEFAULT_BASETHREAD_WAIT_TIME))
           {
             this.ShowQueuedMessages();
           }
@@ -2217,7 +2217,7 @@ namespace LCD_Display
       Common.Balance Balance;
       bool UpdateBalance;
 
-      Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(120000));
+      Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(Constants.DEFAULT_ACCOUNT_INFO_TIME));
 
       if (String.IsNullOrEmpty(PlayerInfo))
       {
@@ -2569,7 +2569,7 @@ namespace LCD_Display
             Account.ResponseAccountInfoPending = false;
             break;
           default:
-            Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(120000));
+            Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(Constants.DEFAULT_ACCOUNT_INFO_TIME));
             this.MessageQueue.Enqueue(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.ERROR, Response.ToString(), "MESSAGE_NOT_COMPLETED");
             break;
         }
@@ -2755,17 +2755,17 @@ namespace LCD_Display
     internal void SetPreloadResources()
     {
       // The array length must match the entries assigned below: indices 0 to 8.
-      PreloadResources = new Image[9];
+      PreloadResources = new Image[Constants.ResourcesValues.PreloadResources.TOTAL_PRELOADED_RESOURCES];
 
-      PreloadResources[0] = Properties.Resources.RedeemPointsIcon;
-      PreloadResources[1] = Properties.Resources.CreditTransferIcon;
-      PreloadResources[2] = Properties.Resources.DrawLayout_1;
-      PreloadResources[3] = Properties.Resources.DrawLayout_2;
-      PreloadResources[4] = Properties.Resources.DrawLayout_3;
-      PreloadResources[5] = Properties.Resources.PIMPAMGO_POPUP;
-      PreloadResources[6] = Properties.Resources.LoyaltyClubIcon;
-      PreloadResources[7] = Properties.Resources.web_globe;
-      PreloadResources[8] = Properties.Resources.AccountIcon;
+      PreloadResources[Constants.ResourcesValues.PreloadResources.REDEEM_POINTS_ICON] = Properties.Resources.RedeemPointsIcon;
+      PreloadResources[Constants.ResourcesValues.PreloadResources.CREDIT_TRANSFER_ICON] = Properties.Resources.CreditTransferIcon;
+      PreloadResources[Constants.ResourcesValues.PreloadResources.DRAW_LAYOUT_1] = Properties.Resources.DrawLayout_1;
+      PreloadResources[Constants.ResourcesValues.PreloadResources.DRAW_LAYOUT_2] = Properties.Resources.DrawLayout_2;
+      PreloadResources[Constants.ResourcesValues.PreloadResources.DRAW_LAYOUT_3] = Properties.Resources.DrawLayout_3;
+      PreloadResources[Constants.ResourcesValues.PreloadResources.PIMPAMGO_POPUP] = Properties.Resources.PIMPAMGO_POPUP;
+      PreloadResources[Constants.ResourcesValues.PreloadResources.LOYALTY_CLUB] = Properties.Resources.LoyaltyClubIcon;
+      PreloadResources[Constants.ResourcesValues.PreloadResources.WEB_GLOBE] = Properties.Resources.web_globe;
+      PreloadResources[Constants.ResourcesValues.PreloadResources.ACCOUNT_INFO] = Properties.Resources.AccountIcon;
     }
 
     /// <summary>

@@ -175,7 +175,7 @@ namespace LCD_Display
         this.Opacity = 0;
         this.SendToBack();
         this.TopMost = false;
-        NavigateParams("about:blank");
+        NavigateParams(Constants.BLANK_PAGE);
         Log.Add(TYPE_LCD_MESSAGE.NW, String.Format("**this.NavigateParams (BLANK)"));
       }
     } // UnLoad
@@ -187,7 +187,7 @@ namespace LCD_Display
         this.URLNavigate = Params;
         this.web_browser.Navigate(this.URLNavigate);
         // Blank navigations are not logged, to keep unloads out of the log.
-        if (this.URLNavigate != "about:blank") {
+        if (this.URLNavigate != Constants.BLANK_PAGE) {
           Log.Add(TYPE_LCD_MESSAGE.NW, String.Format("**this.web_browser.Navigate: Url: {0}", this.URLNavigate.ToString()));
         }
         // The caption shows the URL only when the mouse is visible or a debugger is attached.
@@ -232,7 +232,7 @@ namespace LCD_Display
       this.TimerWB = new System.Timers.Timer();
       // Checks run once a minute. SynchronizingObject is not set, so Elapsed runs on a thread-pool
       // thread, not the UI thread.
-      this.TimerWB.Interval = 60000;
+      this.TimerWB.Interval = Constants.DEFAULT_CHECK_ACTIVITY_BROWSER;
       this.TimerWB.Elapsed += new System.Timers.ElapsedEventHandler(TimerWb_Elapsed);
     } // InitTimer
 
@@ -330,7 +330,7 @@ namespace LCD_Display
 
         // 180000 ms. The timer only fires every 60 s, so the window hides between three and four
         // minutes after the last GameGateway activity, not at exactly three.
-        _WBTimeout     = 3 * 60 * 1000;        // 3 minutes
+        _WBTimeout     = Constants.DEFAULT_CHECK_ACTIVITY_GAMEGATEWAY;
 
         // A terminal draw that has navigation parameters never times out. The check returns before
         // the expiry test.
@@ -360,7 +360,7 @@ namespace LCD_Display
 
             // The message type and popup text are set before BindContainer, which shows the
             // interactive message.
-            this.MainForm.SASParams.Type = 5;
+            this.MainForm.SASParams.Type = (UInt32)GAME_GATEWAY_MESSAGE_TYPE.GAME_GATEWAY_MESSAGE_TYPE_BROWSER_TIMEOUT;
             this.MainForm.SASParams.PopUpMessageText = Resource.GetString("BONOPLAY_MESSAGE_WEBPAGE_CONTINUE");
             this.MainForm.BindContainer(TYPE_BODY.INTERACTIVE_MESSAGE);
             return;
@@ -389,8 +389,8 @@ namespace LCD_Display
           // Completions of about:blank are ignored. Without this, UnLoad's blank page would make
           // the window visible again and restart the idle timer.
           if (!String.IsNullOrEmpty(URLNavigate)          &&
-              URLNavigate != "about:blank"                &&
-              e.Url.ToString() != "about:blank")
+              URLNavigate != Constants.BLANK_PAGE                &&
+              e.Url.ToString() != Constants.BLANK_PAGE)
           {
             // The web load thread is stopped once a real page has finished loading.
             this.MainForm.LCD.StopWebLoadThread();
@@ -412,12 +412,12 @@ namespace LCD_Display
         {
           // The blank navigation raises DocumentCompleted again. Since URLNavigate is then
           // about:blank, that second pass skips this block instead of looping.
-          if (URLNavigate != "about:blank" && URLNavigate != null)
+          if (URLNavigate != Constants.BLANK_PAGE && URLNavigate != null)
           {
-            this.URLNavigate = "about:blank";
+            this.URLNavigate = Constants.BLANK_PAGE;
             this.web_browser.Navigate(this.URLNavigate);
             Log.Add(TYPE_LCD_MESSAGE.NW, String.Format("**this.Navigate Completed_2: {0}", URLNavigate));
-            if (System.IO.File.Exists("mouse.txt") || System.Diagnostics.Debugger.IsAttached)
+            if (System.IO.File.Exists(Constants.FILE_NAME_MOUSE) || System.Diagnostics.Debugger.IsAttached)
             {
                 this.Text = this.URLNavigate;
             }

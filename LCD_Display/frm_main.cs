@@ -46,7 +46,7 @@ namespace LCD_Display
           if (m_main_timer == null)
           {
             m_main_timer = new System.Windows.Forms.Timer();
-            m_main_timer.Interval = 500;
+            m_main_timer.Interval = Constants.DEFAULT_CHECK_ACTIVITY;
             m_main_timer.Tick += new EventHandler(MainTimer_Tick);
             UpdateLastActivity();
           }
@@ -106,7 +106,7 @@ namespace LCD_Display
           // stored.
           if (m_time_to_logout <= 0)
           {
-            m_time_to_logout = 300000;
+            m_time_to_logout = Constants.DEFAULT_LOGOUT_TIME;
           }
 
           return m_time_to_logout;
@@ -396,7 +396,7 @@ namespace LCD_Display
         // future.
         if (!ForzeExtractCard)
         {
-          Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(120000));
+          Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(Constants.DEFAULT_ACCOUNT_INFO_TIME));
         }
         CloseJackpot();
 
@@ -536,7 +536,7 @@ namespace LCD_Display
             && RefreshBalance)
           {
             Account.BackgroundGetInfo = true;
-            Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(120000));
+            Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(Constants.DEFAULT_ACCOUNT_INFO_TIME));
             LCD.SendProtocolHandler(TYPE_REQUEST.Get_Balance, ((short)TYPE_ACCOUNT_REQUEST.BALANCE).ToString());
             
           }
@@ -962,15 +962,15 @@ namespace LCD_Display
       try
       {
         // Established a priority exists
-        if (File.Exists("LogoCasinoInit.png"))
+        if (File.Exists(Constants.FILENAME_LOGO_INIT))
         {
-          logo = "LogoCasinoInit.png";
+          logo = Constants.FILENAME_LOGO_INIT;
         }
         // Checked second, so LogoCasino.png takes priority when both files exist. Both paths are
         // relative to the current directory.
-        if (File.Exists("LogoCasino.png"))
+        if (File.Exists(Constants.FILENAME_LOGO))
         {
-          logo = "LogoCasino.png";
+          logo = Constants.FILENAME_LOGO;
         }
 
         if (!string.IsNullOrEmpty(logo))
@@ -1046,7 +1046,7 @@ namespace LCD_Display
             break;
           default:
             // Also visible for the enum's zero value.
-            visibility = CurrentBody == default(TYPE_BODY);
+            visibility = CurrentBody == TYPE_BODY.VOID;
             break;
         }
 
@@ -1491,7 +1491,7 @@ namespace LCD_Display
           {
             // The current name is the next-file name with "_next" removed, for example
             // "promo_next.mp4" becomes "promo.mp4".
-            vid.CurrentVideo = vid.NextVideo.Replace("_next", String.Empty);
+            vid.CurrentVideo = vid.NextVideo.Replace(Constants.FILENAME_VIDEO_NEXT, String.Empty);
             vid.Exists = true;
             vid.IsDefault = false;
           }
@@ -1602,7 +1602,7 @@ namespace LCD_Display
       {
         // The loading panel stays until the LoadingPanel activity has expired for 5000 ms, and it
         // is handled only once because ControlsLoaded is then set.
-        if (!ControlsLoaded && Activities.IsExpired(TYPE_ACTIVITY.LoadingPanel, 5000))
+        if (!ControlsLoaded && Activities.IsExpired(TYPE_ACTIVITY.LoadingPanel, Constants.LOADING_TIME))
         {
           LCD_BringToFront();
 
@@ -1633,7 +1633,7 @@ namespace LCD_Display
       try
       {
       if (JackpotIsVisible
-      && Activities.IsExpired(TYPE_ACTIVITY.Jackpot, 120000))
+      && Activities.IsExpired(TYPE_ACTIVITY.Jackpot, Constants.JACKPOT_TIME_CLOSE))
       {
           // The jackpot is closed after being shown for 120000 ms (2 min).
           CloseJackpot();
@@ -1655,7 +1655,7 @@ namespace LCD_Display
         if (IsInsertedCardValidated
           && (TypeCardMode == TYPE_CARD.TITO_TICKET || TypeCardMode == TYPE_CARD.ES_CARD)
           && Activities.IsExpired(TYPE_ACTIVITY.AccountInfo,
-          120000))
+          Constants.DEFAULT_ACCOUNT_INFO_TIME))
         {
           // On keyboard, operator, login, video or shutdown bodies, or MAIN without a validated
           // card, PIN validation is dropped instead of refreshing.
@@ -1704,7 +1704,7 @@ namespace LCD_Display
       {
         // After 300000 ms (5 min) without activity: the keyboard is closed, then the idle video is
         // shown, or it is closed if it has already run past 600000 ms (10 min).
-        if (Activities.IsExpired(TYPE_ACTIVITY.AutoShowHideVideo, 300000, false))
+        if (Activities.IsExpired(TYPE_ACTIVITY.AutoShowHideVideo, Constants.DEFAULT_SHOW_VIDEO_TIME, false))
         {
           // && binds tighter than ||. The keyboard is kept only for a validated card in basic card
           // mode enter or exit; a technical screen also keeps it.
@@ -1717,7 +1717,7 @@ namespace LCD_Display
 
           if (VideoIsPlaying)
           {
-            if (Activities.IsExpired(TYPE_ACTIVITY.AutoShowHideVideo, 600000))
+            if (Activities.IsExpired(TYPE_ACTIVITY.AutoShowHideVideo, Constants.DEFAULT_HIDE_VIDEO_TIME))
             {
               UpdateLastActivity();
               MainVideo.Close();
@@ -1745,7 +1745,7 @@ namespace LCD_Display
       try
       {
         // The form is re-raised every 30000 ms, except under a debugger.
-        if (!Debugger.IsAttached && Activities.IsExpired(TYPE_ACTIVITY.BringToFront, 30000))
+        if (!Debugger.IsAttached && Activities.IsExpired(TYPE_ACTIVITY.BringToFront, Constants.DEFAULT_LCD_BRINGTOFRONT))
         {
           LCD_BringToFront();
         }
@@ -2548,7 +2548,7 @@ namespace LCD_Display
         }
 
         // Check and Call events every half second -> Execute events every 2 seconds
-        if (MainTimerNumTicks >= 4)
+        if (MainTimerNumTicks >= Constants.DEFAULT_CHECK_ACTIVITY_NUM_TICKS)
         {
           LoadingPanel_Activity();
 
@@ -2586,13 +2586,11 @@ namespace LCD_Display
     {
       if (VideoIsPlaying)
       {
-        int WM_LBUTTONDOWN = 513;
-
-        if (m.Msg == 528)
+        if (m.Msg == Constants.WM_PARENTNOTIFY)
         {
           // While the video plays, a matching left-button-down notification closes it and reports
           // user activity.
-          if (m.WParam.ToInt32() == WM_LBUTTONDOWN)
+          if (m.WParam.ToInt32() == Constants.WM_LBUTTONDOWN)
           {
             MainVideo.Close();
             LCD.SendProtocolHandler(TYPE_REQUEST.EGM_USER_ACTIVITY, string.Empty);

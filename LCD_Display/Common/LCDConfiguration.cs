@@ -120,8 +120,8 @@ namespace LCD_Display.Common
         internal void SetDefaultResolution()
         {
             // Fallback size, also restored when a [Resolution] line cannot be parsed.
-            this.Resolution.Width = 800;
-            this.Resolution.Height = 296;
+            this.Resolution.Width = Constants.ScaleValues.DEFAULT_WIDTH;
+            this.Resolution.Height = Constants.ScaleValues.DEFAULT_HEIGHT;
         }
 
         internal void SetErrorMessage(String Message)
@@ -259,21 +259,21 @@ namespace LCD_Display.Common
                 Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.ERROR, "Loading configuration...");
 
                 // Does not exist configuration file
-                if (!File.Exists("LCDTouch.Configuration.cfg"))
+                if (!File.Exists(Constants.FILE_NAME_CONFIG))
                 {
                     Log.Add(global::LCD.Types.TYPE_LCD_MESSAGE.ERROR, "Default configuration loaded.");
 
                     return true;
                 }
 
-                using (StreamReader _file = new StreamReader("LCDTouch.Configuration.cfg"))
+                using (StreamReader _file = new StreamReader(Constants.FILE_NAME_CONFIG))
                 {
                     // Get line
                     while ((_line = _file.ReadLine()) != null)
                     {
                         // The key is matched anywhere in the line, not only at its start, and each
                         // key is tested independently. Unknown lines are skipped.
-                        if (_line.Contains("[Resolution]="))
+                        if (_line.Contains(Constants.CONFIG_NAME_RESOLUTION))
                         {
                             if (!SetResolution(_line))
                             {
@@ -281,7 +281,7 @@ namespace LCD_Display.Common
                             }
                         }
 
-                        if (_line.Contains("[Location]="))
+                        if (_line.Contains(Constants.CONFIG_NAME_LOCATION))
                         {
                             if (!SetLocation(_line))
                             {
@@ -289,7 +289,7 @@ namespace LCD_Display.Common
                             }
                         }
 
-                        if (_line.Contains("[Mouse]="))
+                        if (_line.Contains(Constants.CONFIG_NAME_MOUSE))
                         {
                             if (!SetMouse(_line))
                             {
@@ -297,7 +297,7 @@ namespace LCD_Display.Common
                             }
                         }
 
-                        if (_line.Contains("[Border]="))
+                        if (_line.Contains(Constants.CONFIG_NAME_BORDERS))
                         {
                             if (!SetBorders(_line))
                             {
@@ -305,7 +305,7 @@ namespace LCD_Display.Common
                             }
                         }
 
-                        if (_line.Contains("[Development]="))
+                        if (_line.Contains(Constants.CONFIG_NAME_DEVELOPMENT))
                         {
                             if (!SetDevelopment(_line))
                             {
@@ -313,7 +313,7 @@ namespace LCD_Display.Common
                             }
                         }
 
-                        if (_line.Contains("[Memory]="))
+                        if (_line.Contains(Constants.CONFIG_NAME_MEMORY))
                         {
                             if (!SetMemory(_line))
                             {
@@ -347,7 +347,7 @@ namespace LCD_Display.Common
 
             try
             {
-                Line = Line.Replace("[Resolution]=", String.Empty).Trim();
+                Line = Line.Replace(Constants.CONFIG_NAME_RESOLUTION, String.Empty).Trim();
                 String[] _split = Line.Split(new char[] { ';' });
 
                 if (_split.Length == 2)
@@ -381,7 +381,7 @@ namespace LCD_Display.Common
             this.UserMessage = null;
             try
             {
-                Line = Line.Replace("[Location]=", String.Empty).Trim();
+                Line = Line.Replace(Constants.CONFIG_NAME_LOCATION, String.Empty).Trim();
                 String[] _split = Line.Split(new char[] { ';' });
 
                 if (_split.Length == 2)
@@ -413,7 +413,7 @@ namespace LCD_Display.Common
             this.UserMessage = null;
             try
             {
-                Line = Line.Replace("[Development]=", String.Empty).Trim();
+                Line = Line.Replace(Constants.CONFIG_NAME_DEVELOPMENT, String.Empty).Trim();
                 String[] _split = Line.Split(new char[] { ';' });
 
                 if (_split.Length > 0)
@@ -428,7 +428,7 @@ namespace LCD_Display.Common
                         {
                             // Reverses the "- 200" applied in SaveConfigFile. A level of 9 is
                             // saved as 0, because Max clamps it, and then reads back as 200.
-                            this.Development.Level = _level + 200;
+                            this.Development.Level = _level + Constants.DEVELOPMENT_LOG_PREFIX;
 
                             return true;
                         }
@@ -454,7 +454,7 @@ namespace LCD_Display.Common
             this.UserMessage = null;
             try
             {
-                Line = Line.Replace("[Memory]=", String.Empty).Trim();
+                Line = Line.Replace(Constants.CONFIG_NAME_MEMORY, String.Empty).Trim();
 
                 this.MemoryLog = Line == "1";
 
@@ -475,7 +475,7 @@ namespace LCD_Display.Common
             this.UserMessage = null;
             try
             {
-                Line = Line.Replace("[Mouse]=", String.Empty).Trim();
+                Line = Line.Replace(Constants.CONFIG_NAME_MOUSE, String.Empty).Trim();
 
                 this.MouseVisibility = Line == "1";
 
@@ -496,7 +496,7 @@ namespace LCD_Display.Common
             this.UserMessage = null;
             try
             {
-                Line = Line.Replace("[Border]=", String.Empty).Trim();
+                Line = Line.Replace(Constants.CONFIG_NAME_BORDERS, String.Empty).Trim();
 
                 this.ShowBorders = Line == "1";
 
@@ -518,12 +518,12 @@ namespace LCD_Display.Common
         private Boolean ExistOldConfiguration()
         {
             return (!Directory.Exists(BACKUP_PATH)
-                && (File.Exists("mouse.txt")
-                    || File.Exists("development.txt")
-                    || File.Exists("memory.txt")
-                    || File.Exists("border.txt")
-                    || File.Exists("lcdlocation.txt")
-                    || File.Exists("resolution.txt")));
+                && (File.Exists(Constants.FILE_NAME_MOUSE)
+                    || File.Exists(Constants.FILE_NAME_DEVELOPMENT)
+                    || File.Exists(Constants.FILE_NAME_MEMORY)
+                    || File.Exists(Constants.FILE_NAME_BORDERS)
+                    || File.Exists(Constants.FILE_NAME_LOCATION)
+                    || File.Exists(Constants.FILE_NAME_RESOLUTION)));
         }
 
         /// <summary>
@@ -551,11 +551,11 @@ namespace LCD_Display.Common
                     return false;
                 }
 
-                this.Development.Enabled = File.Exists("development.txt");
-                this.Development.Level = 203;
-                this.MouseVisibility = File.Exists("mouse.txt");
-                this.MemoryLog = File.Exists("memory.txt");
-                this.ShowBorders = File.Exists("border.txt");
+                this.Development.Enabled = File.Exists(Constants.FILE_NAME_DEVELOPMENT);
+                this.Development.Level = Constants.DEVELOPMENT_LOG_PREFIX + 3;
+                this.MouseVisibility = File.Exists(Constants.FILE_NAME_MOUSE);
+                this.MemoryLog = File.Exists(Constants.FILE_NAME_MEMORY);
+                this.ShowBorders = File.Exists(Constants.FILE_NAME_BORDERS);
 
                 return true;
             }
@@ -576,14 +576,14 @@ namespace LCD_Display.Common
         {
             try
             {
-                Boolean _file = File.Exists("lcdlocation.txt");
+                Boolean _file = File.Exists(Constants.FILE_NAME_LOCATION);
                 if (!_file)
                 {
                     return true;
                 }
 
                 String _file_content;
-                using (StreamReader _sr = new StreamReader("lcdlocation.txt"))
+                using (StreamReader _sr = new StreamReader(Constants.FILE_NAME_LOCATION))
                 {
                     _file_content = _sr.ReadToEnd();
 
@@ -615,7 +615,7 @@ namespace LCD_Display.Common
                 Int32 _width;
                 Int32 _height;
 
-                Boolean _file = File.Exists("resolution.txt");
+                Boolean _file = File.Exists(Constants.FILE_NAME_RESOLUTION);
                 if (!_file)
                 {
                     return true;
@@ -623,7 +623,7 @@ namespace LCD_Display.Common
 
                 String _file_content;
                 String[] _split;
-                using (StreamReader _sr = new StreamReader("resolution.txt"))
+                using (StreamReader _sr = new StreamReader(Constants.FILE_NAME_RESOLUTION))
                 {
                     _file_content = _sr.ReadLine();
 
@@ -684,21 +684,21 @@ namespace LCD_Display.Common
             try
             {
                 // Delete old file
-                if (File.Exists("LCDTouch.Configuration.cfg"))
+                if (File.Exists(Constants.FILE_NAME_CONFIG))
                 {
-                    File.Delete("LCDTouch.Configuration.cfg");
+                    File.Delete(Constants.FILE_NAME_CONFIG);
                 }
 
-                using (StreamWriter _sw = File.CreateText("LCDTouch.Configuration.cfg"))
+                using (StreamWriter _sw = File.CreateText(Constants.FILE_NAME_CONFIG))
                 {
-                    _sw.WriteLine("{0}{1};{2}", "[Location]=", this.Location.X, this.Location.Y);
-                    _sw.WriteLine("{0}{1};{2}", "[Resolution]=", this.Resolution.Width, this.Resolution.Height);
+                    _sw.WriteLine("{0}{1};{2}", Constants.CONFIG_NAME_LOCATION, this.Location.X, this.Location.Y);
+                    _sw.WriteLine("{0}{1};{2}", Constants.CONFIG_NAME_RESOLUTION, this.Resolution.Width, this.Resolution.Height);
                     // Stored as the level minus 200, clamped at 0. For example, 203 is written as
                     // 3.
-                    _sw.WriteLine("{0}{1};{2}", "[Development]=", this.Development.Enabled ? "1" : "0", Math.Max(this.Development.Level - 200, 0));
-                    _sw.WriteLine("{0}{1}", "[Border]=", this.ShowBorders ? "1" : "0");
-                    _sw.WriteLine("{0}{1}", "[Mouse]=", this.MouseVisibility ? "1" : "0");
-                    _sw.WriteLine("{0}{1}", "[Memory]=", this.MemoryLog ? "1" : "0");
+                    _sw.WriteLine("{0}{1};{2}", Constants.CONFIG_NAME_DEVELOPMENT, this.Development.Enabled ? "1" : "0", Math.Max(this.Development.Level - Constants.DEVELOPMENT_LOG_PREFIX, 0));
+                    _sw.WriteLine("{0}{1}", Constants.CONFIG_NAME_BORDERS, this.ShowBorders ? "1" : "0");
+                    _sw.WriteLine("{0}{1}", Constants.CONFIG_NAME_MOUSE, this.MouseVisibility ? "1" : "0");
+                    _sw.WriteLine("{0}{1}", Constants.CONFIG_NAME_MEMORY, this.MemoryLog ? "1" : "0");
                     _sw.Flush();
                     _sw.Close();
                 }
@@ -730,66 +730,66 @@ namespace LCD_Display.Common
                 }
 
                 // Back up mouse configuration file
-                if (File.Exists("mouse.txt"))
+                if (File.Exists(Constants.FILE_NAME_MOUSE))
                 {
-                    if (!BackUpFile("mouse.txt"))
+                    if (!BackUpFile(Constants.FILE_NAME_MOUSE))
                     {
-                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "mouse.txt"));
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), Constants.FILE_NAME_MOUSE));
 
                         return false;
                     }
                 }
 
                 // Back up location configuration file
-                if (File.Exists("lcdlocation.txt"))
+                if (File.Exists(Constants.FILE_NAME_LOCATION))
                 {
-                    if (!BackUpFile("lcdlocation.txt"))
+                    if (!BackUpFile(Constants.FILE_NAME_LOCATION))
                     {
-                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "lcdlocation.txt"));
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), Constants.FILE_NAME_LOCATION));
 
                         return false;
                     }
                 }
 
                 // Back up development configuration file
-                if (File.Exists("development.txt"))
+                if (File.Exists(Constants.FILE_NAME_DEVELOPMENT))
                 {
-                    if (!BackUpFile("development.txt"))
+                    if (!BackUpFile(Constants.FILE_NAME_DEVELOPMENT))
                     {
-                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "development.txt"));
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), Constants.FILE_NAME_DEVELOPMENT));
 
                         return false;
                     }
                 }
 
                 // Back up memory configuration file
-                if (File.Exists("memory.txt"))
+                if (File.Exists(Constants.FILE_NAME_MEMORY))
                 {
-                    if (!BackUpFile("memory.txt"))
+                    if (!BackUpFile(Constants.FILE_NAME_MEMORY))
                     {
-                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "memory.txt"));
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), Constants.FILE_NAME_MEMORY));
 
                         return false;
                     }
                 }
 
                 // Back up border configuration file
-                if (File.Exists("border.txt"))
+                if (File.Exists(Constants.FILE_NAME_BORDERS))
                 {
-                    if (!BackUpFile("border.txt"))
+                    if (!BackUpFile(Constants.FILE_NAME_BORDERS))
                     {
-                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "border.txt"));
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), Constants.FILE_NAME_BORDERS));
 
                         return false;
                     }
                 }
 
                 // Back up Resolution configuration file
-                if (File.Exists("resolution.txt"))
+                if (File.Exists(Constants.FILE_NAME_RESOLUTION))
                 {
-                    if (!BackUpFile("resolution.txt"))
+                    if (!BackUpFile(Constants.FILE_NAME_RESOLUTION))
                     {
-                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), "resolution.txt"));
+                        SetErrorMessage(String.Format(Resource.GetString("KEYBOARD_ERROR_SAVE_FILE"), Constants.FILE_NAME_RESOLUTION));
 
                         return false;
                     }

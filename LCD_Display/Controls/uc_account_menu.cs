@@ -819,7 +819,7 @@ namespace LCD_Display.Controls
         // While a request is running, only a wait message is queued and the menu is not opened.
         if (MainForm.Account.Gifts.RequestInProgress)
         {
-          MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.TYPE_LCD_MESSAGE_PLEASE_WAIT, "MESSAGE_PLEASE_WAIT", 120000));
+          MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.TYPE_LCD_MESSAGE_PLEASE_WAIT, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));
           return;
         }
 
@@ -846,7 +846,7 @@ namespace LCD_Display.Controls
         // request is in progress or a new one is sent.
         if (MainForm.Account.RequestAccountInfoInProgress)
         {
-          MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.TYPE_LCD_MESSAGE_PLEASE_WAIT, "MESSAGE_PLEASE_WAIT", 120000));
+          MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.TYPE_LCD_MESSAGE_PLEASE_WAIT, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));
         }
 
         if (MainForm.Account.ResponseAccountInfoPending)
@@ -868,7 +868,7 @@ namespace LCD_Display.Controls
       {
         if (MainForm.Account.Promotions.RequestInProgress)
         {
-          MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.TYPE_LCD_MESSAGE_PLEASE_WAIT, "MESSAGE_PLEASE_WAIT", 120000));
+          MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.TYPE_LCD_MESSAGE_PLEASE_WAIT, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));
         }
 
         // Both paths open the promotions list. A pending response only adds a request first.
@@ -897,7 +897,7 @@ namespace LCD_Display.Controls
         // another is in progress.
         if (MainForm.Account.Gifts.RequestInProgress)
         {
-          MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.TYPE_LCD_MESSAGE_PLEASE_WAIT, "MESSAGE_PLEASE_WAIT", 120000));
+          MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.TYPE_LCD_MESSAGE_PLEASE_WAIT, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));
         }
 
         if (MainForm.Account.Gifts.ResponsePending)

@@ -101,7 +101,7 @@ namespace LCD_Display.Controls
 
                         // Each bind sets the auto-logout time to 300000 ms (5 minutes) and resets
                         // the activity time, so the timeout counts from this bind.
-                        MainForm.AutoLogoutTime = 300000;
+                        MainForm.AutoLogoutTime = Constants.DEFAULT_LOGOUT_TIME;
                         MainForm.UpdateLastActivity();
                         SetControls();
                         MainForm.ShowHideMainControls();

@@ -15,12 +15,12 @@ namespace LCD_Display.Controls
         /// A position of (-100, -100) means "not yet recorded". Control_Position and
         /// InitialPosition both test for this exact pair.
         /// </summary>
-        Point m_initial_position = new Point(-100, -100);
+        Point m_initial_position = new Point(Constants.DEFAULT_INITIAL_POSITION_X_AND_Y, Constants.DEFAULT_INITIAL_POSITION_X_AND_Y);
         /// <summary>
         /// (-100, -100) means "not yet captured". InitialSize replaces it with the control's size
         /// the first time it is read.
         /// </summary>
-        Size m_initial_size = new Size(-100, -100);
+        Size m_initial_size = new Size(Constants.DEFAULT_INITIAL_SIZE_W_AND_H, Constants.DEFAULT_INITIAL_SIZE_W_AND_H);
 
         /// <summary>
         /// Scale factor taken from the hosting body. It is 1 while the button is not inside one, so
@@ -93,7 +93,7 @@ namespace LCD_Display.Controls
 
                 // Only the first position assigned here is kept as the initial position. Later
                 // moves change Location but not InitialPosition.
-                if (this.m_initial_position.X == -100 && this.m_initial_position.Y == -100)
+                if (this.m_initial_position.X == Constants.DEFAULT_INITIAL_POSITION_X_AND_Y && this.m_initial_position.Y == Constants.DEFAULT_INITIAL_POSITION_X_AND_Y)
                 {
                     this.m_initial_position = new Point(this.Location.X, this.Location.Y);
                 }
@@ -583,7 +583,7 @@ namespace LCD_Display.Controls
         {
             get
             {
-                if (m_initial_size.Width == -100 && m_initial_size.Height == -100)
+                if (m_initial_size.Width == Constants.DEFAULT_INITIAL_SIZE_W_AND_H && m_initial_size.Height == Constants.DEFAULT_INITIAL_SIZE_W_AND_H)
                 {
                     m_initial_size = this.Size;
                 }
@@ -694,11 +694,11 @@ namespace LCD_Display.Controls
                 {
                     case TYPE_BUTTON_SIZE_STYLE.Small:
 
-                        Total_Height = 46;
+                        Total_Height = Constants.BUTTON_HEIGHT_SMALL;
                         // Width is set before Image_Width so the final label width is 140 - 50 =
                         // 90.
-                        Total_Width = 140;
-                        Image_Width = 50;
+                        Total_Width = Constants.BUTTON_WIDTH_SMALL;
+                        Image_Width = Constants.BUTTON_IMAGE_WIDTH_SMALL;
                         Image_Align = DockStyle.Fill;
                         Text_Color = System.Drawing.Color.White;
                         temporal_font = new Font("MyriadProRegular", 22);
@@ -707,9 +707,9 @@ namespace LCD_Display.Controls
 
                     case TYPE_BUTTON_SIZE_STYLE.Medium:
 
-                        Total_Height = 60;
-                        Total_Width = 280;
-                        Image_Width = 90;
+                        Total_Height = Constants.BUTTON_HEIGHT_MEDIUM;
+                        Total_Width = Constants.BUTTON_WIDTH_MEDIUM;
+                        Image_Width = Constants.BUTTON_IMAGE_WIDTH_MEDIUM;
                         Text_Color = System.Drawing.Color.White;
                         temporal_font = new Font("MyriadProRegular", 20);
 
@@ -717,9 +717,9 @@ namespace LCD_Display.Controls
 
                     case TYPE_BUTTON_SIZE_STYLE.Big:
 
-                        Total_Height = 73;
-                        Total_Width = 342;
-                        Image_Width = 100;
+                        Total_Height = Constants.BUTTON_HEIGHT_BIG;
+                        Total_Width = Constants.BUTTON_WIDTH_BIG;
+                        Image_Width = Constants.BUTTON_IMAGE_WIDTH_BIG;
                         Text_Color = System.Drawing.Color.White;
                         temporal_font = new Font("MyriadProRegular", 22);
 
@@ -727,10 +727,10 @@ namespace LCD_Display.Controls
 
                     case TYPE_BUTTON_SIZE_STYLE.Pin:
 
-                        Total_Height = 50;
-                        Total_Width = 61;
+                        Total_Height = Constants.BUTTON_HEIGHT_PIN;
+                        Total_Width = Constants.BUTTON_WIDTH_PIN;
                         // An image width of 0 gives the label the full 61 pixels.
-                        Image_Width = 0;
+                        Image_Width = Constants.BUTTON_IMAGE_WIDTH_NO_IMG;
                         Text_Color = System.Drawing.Color.White;
                         Background_Color = Color.FromArgb(255, 128, 0);
                         temporal_font = new Font("MyriadProRegular", 22);
@@ -739,9 +739,9 @@ namespace LCD_Display.Controls
 
                     case TYPE_BUTTON_SIZE_STYLE.Keyboard:
 
-                        Total_Height = 63;
-                        Total_Width = 63;
-                        Image_Width = 0;
+                        Total_Height = Constants.BUTTON_HEIGHT_KEYBOARD;
+                        Total_Width = Constants.BUTTON_WIDTH_KEYBOARD;
+                        Image_Width = Constants.BUTTON_IMAGE_WIDTH_NO_IMG;
                         Border_Width = 1;
                         Border_Color = Color.Black;
                         temporal_font = new Font("MyriadProRegular", 18, FontStyle.Bold);
@@ -750,8 +750,8 @@ namespace LCD_Display.Controls
 
                     case TYPE_BUTTON_SIZE_STYLE.Opr_UpDown:
 
-                        Total_Height = 46;
-                        Total_Width = 78;
+                        Total_Height = Constants.BUTTON_HEIGHT_OPERATOR_UP_DOWN;
+                        Total_Width = Constants.BUTTON_WIDTH_OPERATOR_UP_DOWN;
                         // The image takes the whole width, leaving a 0-wide label.
                         Image_Width = 78;
 
@@ -759,16 +759,16 @@ namespace LCD_Display.Controls
 
                     case TYPE_BUTTON_SIZE_STYLE.Opr_Calibrate:
 
-                        Total_Height = 94;
-                        Total_Width = 60;
+                        Total_Height = Constants.BUTTON_HEIGHT_OPERATOR_CALIBRATION;
+                        Total_Width = Constants.BUTTON_WIDTH_OPERATOR_CALIBRATION;
                         Image_Width = 60;
 
                         break;
                     case TYPE_BUTTON_SIZE_STYLE.TransferAmount:
 
-                        Total_Height = 46;
-                        Total_Width = 60;
-                        Image_Width = 0;
+                        Total_Height = Constants.BUTTON_HEIGHT_TRANSFER_AMOUNT;
+                        Total_Width = Constants.BUTTON_WIDTH_TRANSFER_AMOUNT;
+                        Image_Width = Constants.BUTTON_IMAGE_WIDTH_NO_IMG;
                         Text_Color = System.Drawing.Color.White;
                         temporal_font = new Font("MyriadProRegular", 22);
 

@@ -15,8 +15,8 @@ namespace LCD_Display.Controls
         /// -100 is the "not yet captured" sentinel for both the initial position and the initial
         /// size.
         /// </summary>
-        private Point m_initial_position = new Point(-100, -100);
-        private Size m_initial_size = new Size(-100, -100);
+        private Point m_initial_position = new Point(Constants.DEFAULT_INITIAL_POSITION_X_AND_Y, Constants.DEFAULT_INITIAL_POSITION_X_AND_Y);
+        private Size m_initial_size = new Size(Constants.DEFAULT_INITIAL_SIZE_W_AND_H, Constants.DEFAULT_INITIAL_SIZE_W_AND_H);
 
         public System.Windows.Forms.Panel pnl_container;
         private System.Windows.Forms.Label lbl_description;
@@ -180,8 +180,8 @@ namespace LCD_Display.Controls
                 this.Location = value;
                 // Only the first assignment is remembered as the initial position, unless that
                 // position is itself (-100, -100).
-                if (this.m_initial_position.X == -100 &&
-                    this.m_initial_position.Y == -100)
+                if (this.m_initial_position.X == Constants.DEFAULT_INITIAL_POSITION_X_AND_Y &&
+                    this.m_initial_position.Y == Constants.DEFAULT_INITIAL_POSITION_X_AND_Y)
                 {
                     this.m_initial_position = new Point(this.Location.X, this.Location.Y);
                 }
@@ -320,8 +320,8 @@ namespace LCD_Display.Controls
             // changes what is recorded.
             get
             {
-                if (this.m_initial_size.Width == -100 &&
-                    this.m_initial_size.Height == -100)
+                if (this.m_initial_size.Width == Constants.DEFAULT_INITIAL_SIZE_W_AND_H &&
+                    this.m_initial_size.Height == Constants.DEFAULT_INITIAL_SIZE_W_AND_H)
                 {
                     this.m_initial_size = this.Size;
                 }

@@ -1523,7 +1523,7 @@ namespace LCD_Display.Controls
         // On any outcome a fresh CARD_INFO is requested and the account refresh is pushed 120000
         // ms, or two minutes, ahead.
         MainForm.Account.BackgroundGetInfo = true;
-        MainForm.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(120000));
+        MainForm.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(Constants.DEFAULT_ACCOUNT_INFO_TIME));
         MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.CARD_INFO, String.Empty);
 
         SetAccountInfo_Cashless();
@@ -1602,7 +1602,7 @@ namespace LCD_Display.Controls
     {
       try
       {
-        MainForm.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(120000));
+        MainForm.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(Constants.DEFAULT_ACCOUNT_INFO_TIME));
 
         // The button is disabled and the progress label shown before the connection check; the
         // early return puts both back, as nothing is sent.
@@ -1620,7 +1620,7 @@ namespace LCD_Display.Controls
         // The empty payload asks for the whole balance. The wait message lasts as long as the
         // activity timeout set above.
         MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.GIFT_REQUEST, "");
-        MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.MSG_INFORMATION_WITH_CANCEL, "MESSAGE_PLEASE_WAIT", 120000));
+        MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.MSG_INFORMATION_WITH_CANCEL, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));
       }
       catch (Exception ex)
       {
@@ -1637,7 +1637,7 @@ namespace LCD_Display.Controls
         btn_transfer_TITO.SetPropertyValue("IsEnabled", false);
         lbl_transfering_tito.SetPropertyValue("Visible", true);
 
-        MainForm.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(120000));
+        MainForm.Activities.UpdateActivity(TYPE_ACTIVITY.AccountInfo, DateTime.Now.AddMilliseconds(Constants.DEFAULT_ACCOUNT_INFO_TIME));
 
         if (!CanTransfer)
         {
@@ -1668,7 +1668,7 @@ namespace LCD_Display.Controls
         // formatting and holds only digits, so it adds no format items.
         Amounts = String.Format(Amounts, m_credit_to_transfer_value.ToString());
         MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.CARD_TRANSFER_EX, Amounts);
-        MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.MSG_INFORMATION_WITH_CANCEL, "MESSAGE_PLEASE_WAIT", 120000));
+        MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.MSG_INFORMATION_WITH_CANCEL, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));
       }
       catch (Exception ex)
       {

@@ -60,8 +60,8 @@ namespace LCD_Display.Controls
                 SetBalanceText();
                 // Only the exact names es-MX and en-US select a flag; any other culture string
                 // leaves both flags unselected.
-                btn_language_es.SetPropertyValue("Background_Image", Language == "es-MX" ? Resources.SpanishFlag_Sel : Resources.SpanishFlag);
-                btn_language_en.SetPropertyValue("Background_Image", Language == "en-US" ? Resources.USAFlag_Sel : Resources.USAFlag);
+                btn_language_es.SetPropertyValue("Background_Image", Language == Constants.TYPE_LANGUAGE_SPANISH ? Resources.SpanishFlag_Sel : Resources.SpanishFlag);
+                btn_language_en.SetPropertyValue("Background_Image", Language == Constants.TYPE_LANGUAGE_ENGLISH ? Resources.USAFlag_Sel : Resources.USAFlag);
             }
             catch(Exception ex) { Log.Add(ex); }
         }

@@ -93,7 +93,7 @@ namespace LCD_Display.Controls
 
       uc_balance_bar.SetInfo();
 
-      MainForm.AutoLogoutTime = 60000;
+      MainForm.AutoLogoutTime = Constants.DETAIL_LOGOUT_TIME;
 
       if (MainForm.TypeGift == TYPE_GIFT_TYPE.CREDITS)
       {
@@ -160,10 +160,10 @@ namespace LCD_Display.Controls
         // Nothing is sent and no wait message is shown when MainForm or its LCD is null.
         if (MainForm != null && MainForm.LCD != null)
         {
-          // The request goes out first, then the wait message is queued with 120000.
+          // The request goes out first, then the wait message is queued with TIMEOUT_TO_CLOSE_MESSAGE.
           MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.GIFTS_USER_REQUEST, GetItemXml);
           MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD,
-                                         TYPE_LCD_MESSAGE.MESSAGE_WAIT, "MESSAGE_PLEASE_WAIT", 120000));
+                                         TYPE_LCD_MESSAGE.MESSAGE_WAIT, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));
         }
       }
       catch (Exception ex)

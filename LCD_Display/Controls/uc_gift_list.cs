@@ -197,7 +197,7 @@ namespace LCD_Display.Controls
           uc_title.Text_Literal = Resource.GetString("GIFT_CREDITS");
           break;
       }
-      MainForm.AutoLogoutTime = 240000;
+      MainForm.AutoLogoutTime = Constants.LIST_LOGOUT_TIME;
 
       uc_item_list.Bind(Gifts);
       this.ResumeLayout();

@@ -54,8 +54,8 @@ namespace LCD_Display.Controls
                 {
                     // These PreloadResources indexes must match the order in which MainForm fills
                     // that array.
-                    image = MainForm.PreloadResources[0];
-                    image2 = MainForm.PreloadResources[1];
+                    image = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.REDEEM_POINTS_ICON];
+                    image2 = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.CREDIT_TRANSFER_ICON];
                     this.btn_available_gifts.Text_Literal = Resource.GetString("GIFT_REDEEM_POINTS");
                     this.btn_next_gifts.Text_Literal = Resource.GetString("GIFT_AVAILABLES_CREDITS");
                     // Tag holds the resource key of the current text alongside the literal.
@@ -63,8 +63,8 @@ namespace LCD_Display.Controls
                 }
                 else
                 {
-                    image = MainForm.PreloadResources[6];
-                    image2 = MainForm.PreloadResources[6];
+                    image = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.LOYALTY_CLUB];
+                    image2 = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.LOYALTY_CLUB];
                     this.btn_available_gifts.Text_Literal = Resource.GetString("GIFT_AVAILABLES");
                     this.btn_next_gifts.Text_Literal = Resource.GetString("GIFT_NEXTS");
                     this.btn_next_gifts.Tag = "GIFT_NEXTS";

@@ -41,8 +41,8 @@ namespace LCD_Display.Controls
                 // handler that was never added does nothing.
                 this.TimerCloseJackpot.Tick -= new EventHandler(this.TimerCloseJackpotTick);
                 this.TimerCloseJackpot.Tick += new EventHandler(this.TimerCloseJackpotTick);
-                // 0x1388 ms is 5000 ms, five seconds.
-                this.TimerCloseJackpot.Interval = 0x1388;
+                // 5000 ms, five seconds.
+                this.TimerCloseJackpot.Interval = 5000;
                 this.TimerCloseJackpot.Start();
             }
         }

@@ -119,7 +119,7 @@ namespace LCD_Display.Controls
 
         MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.ACCOUNT_PIN, MainForm.Pin);
         MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD,
-                                       TYPE_LCD_MESSAGE.MESSAGE_WAIT, "MESSAGE_PLEASE_WAIT", 120000));
+                                       TYPE_LCD_MESSAGE.MESSAGE_WAIT, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));
       }
       catch (Exception ex)
       {
@@ -185,7 +185,7 @@ namespace LCD_Display.Controls
       for (Int32 _i = 0; _i < 10; _i++)
       {
         Char _digit = "1234567890"[_i];
-        uc_button _key = NewPinButton("btn_" + _digit, _digit.ToString(), new Point(69 + (_i % 5) * 69, 116 + (_i / 5) * 54), 61);
+        uc_button _key = NewPinButton("btn_" + _digit, _digit.ToString(), new Point(69 + (_i % 5) * 69, 116 + (_i / 5) * 54), Constants.BUTTON_WIDTH_PIN);
 
         _key.Click_Button += delegate(object sender, EventArgs e) { SetPin(AddDigit(MainForm.Pin, _digit)); };
         this.pnl_container.Controls.Add(_key);

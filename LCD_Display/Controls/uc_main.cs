@@ -101,7 +101,7 @@ namespace LCD_Display.Controls
           // Half the panel width less the margin. With the designer width 542: 542 / 2 - 5 = 266,
           // plus ApplyScaleX(5).
           sizeButton = new Size((pnl_main_menu.Width / 2) - (MARGIN_HORIZONTAL*1) + ApplyScaleX(5), 63 + ApplyScaleY(5));
-          sizeButtonLarge = new Size(342, 73);
+          sizeButtonLarge = new Size(Constants.BUTTON_WIDTH_BIG, Constants.BUTTON_HEIGHT_BIG);
 
           textFont = new Font(btn_account.Font.Name, 18, FontStyle.Regular);
           textFontLarge = new Font(btn_account.Font.Name, 22, FontStyle.Regular);
@@ -194,7 +194,7 @@ namespace LCD_Display.Controls
         {
           enableButtons = MainForm.IsInsertedCardValidated && (MainForm.TypeCardMode == TYPE_CARD.PLAYER || MainForm.TypeCardMode == TYPE_CARD.PIN);
 
-          btn_account.BackgroundImage = MainForm.PreloadResources[8];
+          btn_account.BackgroundImage = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.ACCOUNT_INFO];
           btn_account.IsEnabled = enableButtons && MainForm.AnonymousPlayer == false;
           btn_terminal_reserve.IsEnabled = enableButtons && MainForm.AnonymousPlayer == false;
 

@@ -142,17 +142,17 @@ namespace LCD_Display.Controls
     /// </summary>
     public int MessageWidthPanel
     {
-      get { return MainForm.ApplyScaleX(595) - MainForm.ApplyScaleX(5); }
+      get { return MainForm.ApplyScaleX(Constants.UCMessageValues.WIDTH_PANEL) - MainForm.ApplyScaleX(5); }
     }
 
     public int MessageWidthFullScreen
     {
-      get { return MainForm.ApplyScaleX(800); }
+      get { return MainForm.ApplyScaleX(Constants.UCMessageValues.WIDTH_FULLSCREEN_PANEL); }
     }
 
     public int MessageHeightFullScreen
     {
-      get { return MainForm.ApplyScaleY(272); }
+      get { return MainForm.ApplyScaleY(Constants.UCMessageValues.FULL_HEIGHT_PANEL); }
     }
 
     public int MessageHeightPanel
@@ -188,7 +188,7 @@ namespace LCD_Display.Controls
 
     public Boolean IsTimeOut
     {
-      get { return MaxTimeToShow == 120000; }
+      get { return MaxTimeToShow == Constants.TIMEOUT_TO_CLOSE_MESSAGE; }
     }
 
     /// <summary>
@@ -1031,7 +1031,7 @@ namespace LCD_Display.Controls
         {
           // Zero means the message has no timers, so no new ones are created here and the
           // previous message's auto-close timer is stopped.
-          if (this.MaxTimeToShow != 0)
+          if (this.MaxTimeToShow != Constants.INFINITE_SHOWING_MESSAGE)
           {
             InitializeTimers();
             SetMessageTimers();

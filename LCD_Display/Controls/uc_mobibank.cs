@@ -243,12 +243,12 @@ namespace LCD_Display.Controls
             switch (Status)
             {
                 case MOBIBANK_STATUS.RECHARGE_NOTIFICATION:
-                    return 10000;
+                    return Constants.MOVIBANK_RECHARGE_NOTIFICATION;
                 case MOBIBANK_STATUS.REQUEST:
                 case MOBIBANK_STATUS.REQUESTING:
                 case MOBIBANK_STATUS.CANCEL:
                 default:
-                    return 1000;
+                    return Constants.MOVIBANK_RECHARGE_REQUEST;
             }
         }
         /// <summary>

@@ -360,7 +360,7 @@ namespace LCD_Display.Controls
             this.uc_balance_bar.SetInfo();
 
             // The auto logout time is reset every time this detail is shown.
-            MainForm.AutoLogoutTime = 60000;
+            MainForm.AutoLogoutTime = Constants.DETAIL_LOGOUT_TIME;
 
             switch (MainForm.TypePromotion)
             {
@@ -485,7 +485,7 @@ namespace LCD_Display.Controls
                     MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.CASHIER_PROMOTION_REQUEST, GetItemXml);
                     // The wait message is queued after the request is sent. The response later
                     // arrives through ResponsePromotionRequest.
-                    MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.SHOW_WAIT, "MESSAGE_PLEASE_WAIT", 120000));
+                    MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.SHOW_WAIT, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));
                 }
             }
             catch (Exception ex)

@@ -55,7 +55,7 @@ namespace LCD_Display.Controls
           break;
       }
 
-      MainForm.AutoLogoutTime = 240000;
+      MainForm.AutoLogoutTime = Constants.LIST_LOGOUT_TIME;
 
       // For a kind outside the four, Promotions is null and that null is what gets bound here.
       uc_item_list.Bind(this.Promotions);

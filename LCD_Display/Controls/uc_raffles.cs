@@ -88,16 +88,16 @@ namespace LCD_Display.Controls
         switch (Index)
         {
           case 0:
-            _img = MainForm.PreloadResources[2];
+            _img = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.DRAW_LAYOUT_1];
             break;
           case 1:
-            _img = MainForm.PreloadResources[3];
+            _img = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.DRAW_LAYOUT_2];
             break;
           case 2:
-            _img = MainForm.PreloadResources[4];
+            _img = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.DRAW_LAYOUT_3];
             break;
           default:
-            _img = MainForm.PreloadResources[2];
+            _img = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.DRAW_LAYOUT_1];
             break;
         }
       }

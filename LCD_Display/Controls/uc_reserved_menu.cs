@@ -64,8 +64,8 @@ namespace LCD_Display.Controls
             try
             {
                 // These preloaded images replace the designer's placeholder icons.
-                Image bg_reserved_transfer = MainForm.PreloadResources[1];
-                Image bg_play = MainForm.PreloadResources[7];
+                Image bg_reserved_transfer = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.CREDIT_TRANSFER_ICON];
+                Image bg_play = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.WEB_GLOBE];
 
                 SASParams = MainForm.SASParams;
 

@@ -472,7 +472,7 @@ namespace LCD_Display.Controls
         PlayerRequestBody += "<request_amount>" + lAmount.ToString() + "</request_amount>";
         PlayerRequestBody += "<accountid>" + MainForm.LCD.PlayerRequestBalance.game_gateway_session.Account_Id.ToString() + "</accountid>";
         MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.MSG_ID_REQUEST_RESERVE, PlayerRequestBody);
-        MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.INFORMATION, "MESSAGE_PLEASE_WAIT", 120000));
+        MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.INFORMATION, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));
         
       }
       catch (Exception ex)

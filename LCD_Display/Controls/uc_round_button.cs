@@ -40,7 +40,7 @@ namespace LCD_Display.Controls
 		/// (-100, -100) means the position is not yet recorded; Control_Position stores the first
 		/// location it receives, while SetSize overwrites it every time.
 		/// </summary>
-		private Point m_initial_position = new Point(-100, -100);
+		private Point m_initial_position = new Point(Constants.DEFAULT_INITIAL_POSITION_X_AND_Y, Constants.DEFAULT_INITIAL_POSITION_X_AND_Y);
 
 		#region Properties
 
@@ -86,7 +86,7 @@ namespace LCD_Display.Controls
 
 				// Only the first assigned position is kept as the initial one; later moves leave
 				// InitialPosition unchanged unless SetSize runs again.
-				if (m_initial_position.X == -100 && m_initial_position.Y == -100)
+				if (m_initial_position.X == Constants.DEFAULT_INITIAL_POSITION_X_AND_Y && m_initial_position.Y == Constants.DEFAULT_INITIAL_POSITION_X_AND_Y)
 				{
 					m_initial_position = new Point(this.Location.X, this.Location.Y);
 				}
@@ -262,9 +262,9 @@ namespace LCD_Display.Controls
 
 				// Index 0 of InitialImageSize holds the normal image size, 1 the mouse-down size
 				// and 2 the disabled size, each recorded once from the first non-null image.
-				if (value != null && InitialImageSizeNotSet(0))
+				if (value != null && InitialImageSizeNotSet(Constants.RoundButton.ButtonEvent.NORMAL))
 				{
-					InitialImageSize[0] = new Size(value.Size.Width, value.Size.Height);
+					InitialImageSize[Constants.RoundButton.ButtonEvent.NORMAL] = new Size(value.Size.Width, value.Size.Height);
 				}
 			}
 		}
@@ -278,9 +278,9 @@ namespace LCD_Display.Controls
 			{
 				m_background_image_mousedown = value;
 
-				if (value != null && InitialImageSizeNotSet(1))
+				if (value != null && InitialImageSizeNotSet(Constants.RoundButton.ButtonEvent.MOUSEDOWN))
 				{
-					InitialImageSize[1] = new Size(value.Size.Width, value.Size.Height);
+					InitialImageSize[Constants.RoundButton.ButtonEvent.MOUSEDOWN] = new Size(value.Size.Width, value.Size.Height);
 				}
 			}
 		}
@@ -294,9 +294,9 @@ namespace LCD_Display.Controls
 			{
 				m_background_image_disabled = value;
 
-				if (value != null && InitialImageSizeNotSet(2))
+				if (value != null && InitialImageSizeNotSet(Constants.RoundButton.ButtonEvent.DISABLED))
 				{
-					InitialImageSize[2] = new Size(value.Size.Width, value.Size.Height);
+					InitialImageSize[Constants.RoundButton.ButtonEvent.DISABLED] = new Size(value.Size.Width, value.Size.Height);
 				}
 			}
 		}
@@ -538,8 +538,8 @@ namespace LCD_Display.Controls
 					case TYPE_BUTTON_SIZE_STYLE.Small:
 						// Sizes are fixed in pixels and not scaled; only the font size passes
 						// through ApplyFontScale.
-						this.Height = 41;
-						this.Width = 120;
+						this.Height = Constants.RoundButton.HeightValues.SMALL;
+						this.Width = Constants.RoundButton.WidthValues.SMALL;
 						this.Text_Font = new Font("MyriadProRegular", this.ApplyFontScale(14F));
 						this.Text_Align = ContentAlignment.MiddleCenter;
 						this.Text_Color = Color.White;
@@ -547,8 +547,8 @@ namespace LCD_Display.Controls
 						break;
 
 					case TYPE_BUTTON_SIZE_STYLE.Medium:
-						this.Height = 63;
-						this.Width = 176;
+						this.Height = Constants.RoundButton.HeightValues.MEDIUM;
+						this.Width = Constants.RoundButton.WidthValues.MEDIUM;
 						this.Text_Font = new Font("MyriadProRegular", this.ApplyFontScale(13F));
 						this.Text_Align = ContentAlignment.MiddleCenter;
 						this.Text_Color = Color.White;
@@ -556,8 +556,8 @@ namespace LCD_Display.Controls
 						break;
 
 					case TYPE_BUTTON_SIZE_STYLE.Big:
-						this.Height = 72;
-						this.Width = 219;
+						this.Height = Constants.RoundButton.HeightValues.BIG;
+						this.Width = Constants.RoundButton.WidthValues.BIG;
 						this.Text_Font = new Font("MyriadProRegular", this.ApplyFontScale(22F));
 						this.Text_Align = ContentAlignment.MiddleCenter;
 						this.Text_Color = Color.White;
@@ -585,18 +585,18 @@ namespace LCD_Display.Controls
 			switch (SizeStyle)
 			{
 				case TYPE_BUTTON_SIZE_STYLE.Small:
-					this.Icon_MarginDefault = 0;
-					this.Icon_WidthDefault = 0;
+					this.Icon_MarginDefault = Constants.RoundButton.IconMarginValues.SMALL;
+					this.Icon_WidthDefault = Constants.RoundButton.IconWidthValues.SMALL;
 					break;
 
 				case TYPE_BUTTON_SIZE_STYLE.Medium:
-					this.Icon_MarginDefault = 15;
-					this.Icon_WidthDefault = 50;
+					this.Icon_MarginDefault = Constants.RoundButton.IconMarginValues.MEDIUM;
+					this.Icon_WidthDefault = Constants.RoundButton.IconWidthValues.MEDIUM;
 					break;
 
 				case TYPE_BUTTON_SIZE_STYLE.Big:
-					this.Icon_MarginDefault = 20;
-					this.Icon_WidthDefault = 50;
+					this.Icon_MarginDefault = Constants.RoundButton.IconMarginValues.BIG;
+					this.Icon_WidthDefault = Constants.RoundButton.IconWidthValues.BIG;
 					break;
 			}
 
