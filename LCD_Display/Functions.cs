@@ -119,25 +119,25 @@ namespace LCD_Display
     internal static String FormatPoints(UInt64 Points, String Suffix, LCD LCD)
     {
       String             _formatted_points;
-      Boolean            _show_currency_symbol;
+      Boolean            _amount_is_in_cents;
 
       _formatted_points = "";
-      _show_currency_symbol = false;
+      _amount_is_in_cents = false;
 
       // Any suffix other than AVAILABLES_POINT, including an empty one, makes the fourth argument
       // true.
       if ( Suffix != "AVAILABLES_POINT" )
       {
-        _show_currency_symbol = true;
+        _amount_is_in_cents = true;
       }
-      _formatted_points = LCD.NumberToFormattedString(Points, false, false, _show_currency_symbol); // ShowCurrencySymbol, ShowDecimals, AmountIsInCents
+      _formatted_points = LCD.NumberToFormattedString(Points, false, false, _amount_is_in_cents); // ShowCurrencySymbol, ShowDecimals, AmountIsInCents
 
       if (String.IsNullOrEmpty(Suffix) == false)
       {
         // The singular key applies at exactly 100 here (one whole unit when the amount is in
         // cents), and at exactly 1 in the branch below. In all other cases the key with "S"
         // appended is used.
-        if ( _show_currency_symbol )
+        if ( _amount_is_in_cents )
         {
           _formatted_points += " ";
           _formatted_points += Points == 100 ? Resource.GetString(Suffix) : Resource.GetString(Suffix + "S");
@@ -231,14 +231,14 @@ namespace LCD_Display
       return false;
     }
 
-    public static bool CreateProcess(string Process)
+    public static bool CreateProcess(string CommandLine)
     {
       STARTUPINFO     si = new STARTUPINFO();
       PROCESS_INFORMATION     pi;
 
       try
       {
-        if (!CreateProcess(null, Process, IntPtr.Zero, IntPtr.Zero, false, 0x8000000, IntPtr.Zero, null, ref si, out pi))
+        if (!CreateProcess(null, CommandLine, IntPtr.Zero, IntPtr.Zero, false, 0x8000000, IntPtr.Zero, null, ref si, out pi))
         {
           return false;
         }
@@ -351,17 +351,17 @@ namespace LCD_Display
         //New Dynamic Columns
         if (_view.Controls["pnl_content"] != null)
         {
-          Panel _pnl_base = (Panel)_view.Controls["pnl_content"];
-          if (_pnl_base.Controls["pnl_base"] != null)
+          Panel _pnl_content = (Panel)_view.Controls["pnl_content"];
+          if (_pnl_content.Controls["pnl_base"] != null)
           {
-            Panel _pnl_base2 = (Panel)_pnl_base.Controls["pnl_base"];
+            Panel _pnl_base = (Panel)_pnl_content.Controls["pnl_base"];
             // Every child of pnl_base is cast to uc_body. The first visible one wins, and when
             // none is visible the main body is used.
-            foreach (var _val in _pnl_base2.Controls)
+            foreach (var _control in _pnl_base.Controls)
             {
-              if (((uc_body)_val).Visible)
+              if (((uc_body)_control).Visible)
               {
-                return ((uc_body)_val);
+                return ((uc_body)_control);
               }
             }
           }

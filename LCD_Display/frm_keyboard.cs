@@ -162,7 +162,7 @@ namespace LCD_Display
       }
     }
 
-    private void btn_back_Click_Button(object sender, EventArgs e)
+    private void btn_reload_Click_Button(object sender, EventArgs e)
     {
       CloseKeyBoard();
     }
@@ -197,13 +197,13 @@ namespace LCD_Display
         WidthRatio      = 1f;
         HeightRatio     = 1f; 
         
-        float m_ratio_w = 1f; 
-        float m_ratio_h = 1f;
+        float ratio_w = 1f; 
+        float ratio_h = 1f;
 
-        if (Functions.SetRatioValues(this, LCD.Config, out m_ratio_w, out m_ratio_h))
+        if (Functions.SetRatioValues(this, LCD.Config, out ratio_w, out ratio_h))
         {
-          WidthRatio      = m_ratio_w;
-          HeightRatio     = m_ratio_h;
+          WidthRatio      = ratio_w;
+          HeightRatio     = ratio_h;
 
           this.ScaleForm.Scale(this, WidthRatio, HeightRatio);
         }
@@ -388,7 +388,7 @@ namespace LCD_Display
       this.btn_reload.Text_Width = 140;
       this.btn_reload.Total_Height = 46;
       this.btn_reload.Total_Width = 140;
-      this.btn_reload.Click_Button += new System.EventHandler(this.btn_back_Click_Button);
+      this.btn_reload.Click_Button += new System.EventHandler(this.btn_reload_Click_Button);
       // 
       // KeyBoard
       // 

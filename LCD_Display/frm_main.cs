@@ -690,7 +690,7 @@ namespace LCD_Display
       Marquee.Size = new Size(mq_width, mq_height);
     }
 
-    internal Font SetMarqueeFontSize()
+    internal Font GetMarqueeFont()
     {
       Font confont;
 
@@ -1131,7 +1131,7 @@ namespace LCD_Display
           // Font and text are recomputed only when the text changes.
           if (lbl_msg.Text != MarqueeText)
           {
-            lbl_msg.Font = SetMarqueeFontSize();
+            lbl_msg.Font = GetMarqueeFont();
             SetText(lbl_msg, MarqueeText);
           }
           Marquee.Visible = true;
@@ -1164,7 +1164,7 @@ namespace LCD_Display
     
     public void PlayerLogin(string HolderName)
     {
-      string s;
+      string welcome_message;
       bool show_request_pin = false;
       try
       {
@@ -1174,7 +1174,7 @@ namespace LCD_Display
         // bound first.
         if (CurrentBody == TYPE_BODY.MAIN || CheckShowRequestPin(out show_request_pin))
         {
-          s = Resource.StringFormat("MESSAGE_WELCOME", HolderName);
+          welcome_message = Resource.StringFormat("MESSAGE_WELCOME", HolderName);
 
           Body.Main.SetButtonAccountVisibility(true);
 
@@ -1927,13 +1927,13 @@ namespace LCD_Display
     {
       string sessionparams = null;
       string languagename = null;
-      string _ = "_";
+      string separator = "_";
       try
       {
         // Joins the four session values with "_". For example, PlaySessionID 12, AccountID 34,
         // TerminalId 5 and PartnerId 7 give "12_34_5_7".
         sessionparams = string.Format(this.SASParams.PlaySessionID + "{0}" + this.SASParams.AccountID
-                                        + "{0}" + this.SASParams.TerminalId + "{0}" + this.SASParams.PartnerId, _);
+                                        + "{0}" + this.SASParams.TerminalId + "{0}" + this.SASParams.PartnerId, separator);
         languagename = this.LCD.GetLanguageName(true);
       }
       catch (Exception ex)

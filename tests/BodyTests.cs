@@ -147,7 +147,7 @@ public class BodyTests
     Display.Event(LCD_EVENT.OPERATOR_PANEL, "");
     Display.Tap(Display.Form.Body.Operator, "btn_log");
     Assert.Equal(TYPE_BODY.LOG_VIEWER, Display.Form.CurrentBody);
-    System.Windows.Forms.TextBox log = (System.Windows.Forms.TextBox)Display.Find(Display.Form.Body.LogViewer, "lbl_log");
+    System.Windows.Forms.TextBox log = (System.Windows.Forms.TextBox)Display.Find(Display.Form.Body.LogViewer, "txt_log");
     Assert.False(log.WordWrap);
     Assert.True(Display.Ui(() => uc_log_viewer.LINES_PER_PAGE * log.Font.Height <= log.Height));
 

@@ -8,7 +8,7 @@ namespace LCD_Display.Common
   /// </summary>
   public class Gifts
   {
-    private Boolean m_request_pending;
+    private Boolean m_response_pending;
     private Boolean m_request_in_progress;
 
     private LCD_PLAYER_GIFTS m_all_lists;
@@ -19,7 +19,7 @@ namespace LCD_Display.Common
     /// <summary>
     /// Starts true so the first use triggers a request.
     /// </summary>
-    public Boolean ResponsePending { get { return m_request_pending; } set { m_request_pending = value; } }
+    public Boolean ResponsePending { get { return m_response_pending; } set { m_response_pending = value; } }
     public Boolean RequestInProgress { get { return m_request_in_progress; } set { m_request_in_progress = value; } }
     /// <summary>
     /// Setting the full set clears the three derived lists, so they cannot stay stale against new
@@ -32,7 +32,7 @@ namespace LCD_Display.Common
 
     public Gifts()
     {
-      m_request_pending = true;
+      m_response_pending = true;
       m_request_in_progress = false;
       m_current_gifts_list = null;
       m_next_gifts_list = null;

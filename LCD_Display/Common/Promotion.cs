@@ -8,7 +8,7 @@ namespace LCD_Display.Common
   /// </summary>
   public class Promotion
   {
-    private Boolean m_request_pending;
+    private Boolean m_response_pending;
     private Boolean m_request_in_progress;
 
     private LCD_PLAYER_PROMOTIONS m_all_lists;
@@ -20,7 +20,7 @@ namespace LCD_Display.Common
     /// <summary>
     /// Starts true so the first use triggers a request.
     /// </summary>
-    public Boolean ResponsePending { get { return m_request_pending; } set { m_request_pending = value; } }
+    public Boolean ResponsePending { get { return m_response_pending; } set { m_response_pending = value; } }
     public Boolean RequestInProgress { get { return m_request_in_progress; } set { m_request_in_progress = value; } }
     /// <summary>
     /// Setting the full set clears the four derived lists so none stay stale against new data; they
@@ -35,7 +35,7 @@ namespace LCD_Display.Common
     public Promotion()
     {
       // RequestInProgress is left at the Boolean default of false.
-      m_request_pending = true;
+      m_response_pending = true;
       m_current_promotions_list = null;
       m_next_promotions_list = null;
       m_future_promotions_list = null;

@@ -46,7 +46,7 @@ namespace LCD_Display.Controls
             // Any failure is only logged. Labels set before it keep their new values.
             try
             {
-                double ActualPointsGenerated;
+                double ProgressBarWidth;
                 double LevelPointsGenerated = 0;
                 double NeededPointsToNextLevel = 0;
 
@@ -92,7 +92,7 @@ namespace LCD_Display.Controls
 
                 NeededPointsToNextLevel = LevelPointsGenerated + Convert.ToDouble(MainForm.Account.PointsToNextLevel);
 
-                ActualPointsGenerated = 0;
+                ProgressBarWidth = 0;
 
                 // Skips the division when nothing is earned or the total is zero, so the length
                 // stays 0 before the start piece is taken off.
@@ -100,39 +100,39 @@ namespace LCD_Display.Controls
                 {
                     // Bar length on a 251-pixel track is earned points over earned plus remaining.
                     // For example, 500 earned and 1500 remaining gives 251*500/2000 = 62.75.
-                    ActualPointsGenerated = 251 * Convert.ToDouble(LevelPointsGenerated) / Convert.ToDouble(NeededPointsToNextLevel);
+                    ProgressBarWidth = 251 * Convert.ToDouble(LevelPointsGenerated) / Convert.ToDouble(NeededPointsToNextLevel);
                 }
 
                 // The start piece already covers its own width, so that width is taken off here.
                 // With a 10-pixel start piece the example becomes 52.75.
-                ActualPointsGenerated -= Math.Max(progress_bar_init.Size.Width, 0);
+                ProgressBarWidth -= Math.Max(progress_bar_init.Size.Width, 0);
 
                 // The cast drops the fraction, giving 52. The cap of 241 keeps the start piece
                 // plus the middle within the 251 track, and a bar shorter than the start piece is 0.
-                ActualPointsGenerated = Math.Max(Math.Min((int)ActualPointsGenerated, 241), 0);                
+                ProgressBarWidth = Math.Max(Math.Min((int)ProgressBarWidth, 241), 0);                
 
 
-                Font puntosDecimal = this.FONT_MYRIAD_PRO_REGULAR_BOLD_14;
-                Font points = this.FONT_MYRIAD_PRO_REGULAR_BOLD_14;
+                Font LevelPointsFont = this.FONT_MYRIAD_PRO_REGULAR_BOLD_14;
+                Font PointsToNextLevelFont = this.FONT_MYRIAD_PRO_REGULAR_BOLD_14;
                 // Very large totals switch to the 9-point font so the digits fit the label.
                 if (LevelPointsGenerated >= 9.999999999999956E+15)
                 {
-                    puntosDecimal = this.FONT_MYRIAD_PRO_REGULAR_BOLD_8;
+                    LevelPointsFont = this.FONT_MYRIAD_PRO_REGULAR_BOLD_8;
                 }
                 if (Convert.ToDouble(MainForm.Account.PointsToNextLevel) > 9.999999999999956E+15)
                 {
-                    points = this.FONT_MYRIAD_PRO_REGULAR_BOLD_8;
+                    PointsToNextLevelFont = this.FONT_MYRIAD_PRO_REGULAR_BOLD_8;
                 }
 
                 lbl_actual_lvl_points.Text = Functions.FormatPoints(MainForm.Account.LevelPoints, MainForm.LCD);
                 lbl_points_to_next_level.Text = Functions.FormatPoints(MainForm.Account.PointsToNextLevel, MainForm.LCD);
-                progress_bar_mid.Size = new Size(ApplyScaleX((int)ActualPointsGenerated), progress_bar_init.Height);
+                progress_bar_mid.Size = new Size(ApplyScaleX((int)ProgressBarWidth), progress_bar_init.Height);
                 // Starts one pixel inside the start piece so no gap shows between them.
                 progress_bar_mid.Location = new Point((progress_bar_init.Location.X + progress_bar_init.Size.Width) - 1, progress_bar_init.Location.Y);
 
 
-                lbl_actual_lvl_points.Font = ScaleFont(puntosDecimal);
-                lbl_points_to_next_level.Font = ScaleFont(points);
+                lbl_actual_lvl_points.Font = ScaleFont(LevelPointsFont);
+                lbl_points_to_next_level.Font = ScaleFont(PointsToNextLevelFont);
                 lbl_name.Font = ScaleFont(FONT_MYRIAD_PRO_REGULAR_BOLD_14);
                 lbl_current_level.Font = ScaleFont(FONT_MYRIAD_PRO_REGULAR_BOLD_14);
                 lbl_actual_level_title.Font = ScaleFont(FONT_MYRIAD_PRO_REGULAR_BOLD_14);

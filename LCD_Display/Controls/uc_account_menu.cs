@@ -609,7 +609,7 @@ namespace LCD_Display.Controls
         // Habilita y deshabilita todos los botones a false/Visibles All false.
         InitializeAccountMenuButtons();
 
-        UInt16 _num_functionalities;
+        UInt16 _index;
         Int32 _count_functionalities = 1;
         List<Point> _buttons_position;
         IsChangeLanguage = false;
@@ -623,11 +623,11 @@ namespace LCD_Display.Controls
         _buttons_position = Functions.GetButtonPosition(Functionalities, WidthRatio, HeightRatio); // Obtiene las posiones de los botones (0 es la primera posición)
 
         // Recorre las funsionalidades y por cada una habilita el boton y le asigna la sgt posicion
-        for (_num_functionalities = 0;
-          _num_functionalities < MainForm.LCD.Params.Parameters.functionalities.Length;
-          _num_functionalities++)
+        for (_index = 0;
+          _index < MainForm.LCD.Params.Parameters.functionalities.Length;
+          _index++)
         {
-          switch ((LCD_FUNCTIONALITIES) MainForm.LCD.Params.Parameters.functionalities[_num_functionalities])
+          switch ((LCD_FUNCTIONALITIES) MainForm.LCD.Params.Parameters.functionalities[_index])
           {
             case LCD_FUNCTIONALITIES.AccountInfo:
               SetAccountMenuButton(btn_account_info, _buttons_position[0]);

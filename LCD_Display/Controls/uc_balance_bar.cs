@@ -401,7 +401,7 @@ namespace LCD_Display.Controls
 
                 if (MainForm != null)
                 {
-                    string currentText, creditsText, cashablePromoText;
+                    string currentText, creditsText, promoNotRedeemableText;
                     string emptyText = "";
                     currentText = string.Empty;
 
@@ -412,21 +412,21 @@ namespace LCD_Display.Controls
                     // shows credits.
                     long balanceTotal = MainForm.Account.Balance.BalanceR + MainForm.Account.Balance.BalanceRPromo;
                     creditsText = balanceTotal == 0 ? emptyText : MainForm.Account.Balance.BalanceRStr;
-                    cashablePromoText = MainForm.Account.Balance.BalanceNR == 0 ? emptyText : MainForm.Account.Balance.BalanceNRStr;
+                    promoNotRedeemableText = MainForm.Account.Balance.BalanceNR == 0 ? emptyText : MainForm.Account.Balance.BalanceNRStr;
                     
                     // Both parts give "caption: c / p Promo". Credits only gives "caption: c "
                     // with a trailing space. Promo only gives "caption: p Promo".
-                    if (creditsText != emptyText && cashablePromoText != emptyText)
+                    if (creditsText != emptyText && promoNotRedeemableText != emptyText)
                     {
-                        currentText = string.Format(Resource.GetString("ACCOUNT_INFO_BALANCE_CREDITS") + ": {0} / {1} Promo", creditsText, cashablePromoText);
+                        currentText = string.Format(Resource.GetString("ACCOUNT_INFO_BALANCE_CREDITS") + ": {0} / {1} Promo", creditsText, promoNotRedeemableText);
                     }
                     else if (creditsText != emptyText)
                     {
                         currentText = string.Format(Resource.GetString("ACCOUNT_INFO_BALANCE_CREDITS") + ": {0} ", creditsText);
                     }
-                    else if (cashablePromoText != emptyText)
+                    else if (promoNotRedeemableText != emptyText)
                     {
-                        currentText = string.Format(Resource.GetString("ACCOUNT_INFO_BALANCE_CREDITS") + ": {0} Promo", cashablePromoText);                        
+                        currentText = string.Format(Resource.GetString("ACCOUNT_INFO_BALANCE_CREDITS") + ": {0} Promo", promoNotRedeemableText);                        
                     }
                     else
                     {

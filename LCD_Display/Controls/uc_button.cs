@@ -934,8 +934,8 @@ namespace LCD_Display.Controls
                         }
                 }
             }
-            catch (Exception msg)
-            { Log.Add(msg); }
+            catch (Exception ex)
+            { Log.Add(ex); }
         }
 
         /// <summary>
@@ -1065,8 +1065,8 @@ namespace LCD_Display.Controls
             {
                 SetPressedBackgroundColor();
             }
-            catch (Exception msg)
-            { Log.Add(msg); }
+            catch (Exception ex)
+            { Log.Add(ex); }
         }
         public void MouseUp_Button_Base(object sender, MouseEventArgs e)
         {
@@ -1074,8 +1074,8 @@ namespace LCD_Display.Controls
             {
                 SetInitialBackgroundColor();
             }
-            catch (Exception msg)
-            { Log.Add(msg); }
+            catch (Exception ex)
+            { Log.Add(ex); }
         }
 
         /// <summary>

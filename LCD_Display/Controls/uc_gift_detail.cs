@@ -11,7 +11,7 @@ namespace LCD_Display.Controls
   {
     #region Controls
 
-    String GetItemXml { get { return m_gift_credit_xml; } set { m_gift_credit_xml = value; } }
+    String GiftCreditXml { get { return m_gift_credit_xml; } set { m_gift_credit_xml = value; } }
 
     #endregion // Controls
 
@@ -133,14 +133,14 @@ namespace LCD_Display.Controls
 
         // Reset on every load so the previous item's data never carries over; for non-credit types
         // the payload stays empty.
-        GetItemXml = "";
+        GiftCreditXml = "";
         if (MainForm.TypeGift == TYPE_GIFT_TYPE.CREDITS)
         {
           // Payload holds the selected item's Id, its Amount as points, one unit and draw id 0.
-          GetItemXml += "<Id>" + MainForm.SelectedItem.Id + "</>";
-          GetItemXml += "<Points>" + MainForm.SelectedItem.Amount + "</>";
-          GetItemXml += "<Units>1</>"; //the units needed
-          GetItemXml += "<DrawId>0</>";
+          GiftCreditXml += "<Id>" + MainForm.SelectedItem.Id + "</>";
+          GiftCreditXml += "<Points>" + MainForm.SelectedItem.Amount + "</>";
+          GiftCreditXml += "<Units>1</>"; //the units needed
+          GiftCreditXml += "<DrawId>0</>";
         }
       }
       catch (Exception ex)
@@ -161,7 +161,7 @@ namespace LCD_Display.Controls
         if (MainForm != null && MainForm.LCD != null)
         {
           // The request goes out first, then the wait message is queued with TIMEOUT_TO_CLOSE_MESSAGE.
-          MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.GIFTS_USER_REQUEST, GetItemXml);
+          MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.GIFTS_USER_REQUEST, GiftCreditXml);
           MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD,
                                          TYPE_LCD_MESSAGE.MESSAGE_WAIT, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));
         }

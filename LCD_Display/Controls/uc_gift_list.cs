@@ -203,17 +203,17 @@ namespace LCD_Display.Controls
       this.ResumeLayout();
     }
 
-    internal static Image GetImage(string Resource)
+    internal static Image GetImage(string ImagePath)
     {
         // This fallback is returned whenever the path does not exist or the file cannot be loaded.
         Image img_result = LCD_Display.Properties.Resources.image_not_available;
 
         try
         {
-            if (System.IO.File.Exists(Resource))
+            if (System.IO.File.Exists(ImagePath))
             {
                 // Image.FromFile keeps the file locked until the image is disposed.
-                img_result = Image.FromFile(Resource);
+                img_result = Image.FromFile(ImagePath);
             }
         }
         catch (Exception ex)

@@ -46,16 +46,16 @@ namespace LCD_Display.Controls
         else
         {
             base.SetControls();
-            Image image;
-            Image image2;
+            Image available_gifts_image;
+            Image next_gifts_image;
             try
             {
                 if (MainForm.TypeGift == TYPE_GIFT_TYPE.CREDITS)
                 {
                     // These PreloadResources indexes must match the order in which MainForm fills
                     // that array.
-                    image = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.REDEEM_POINTS_ICON];
-                    image2 = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.CREDIT_TRANSFER_ICON];
+                    available_gifts_image = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.REDEEM_POINTS_ICON];
+                    next_gifts_image = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.CREDIT_TRANSFER_ICON];
                     this.btn_available_gifts.Text_Literal = Resource.GetString("GIFT_REDEEM_POINTS");
                     this.btn_next_gifts.Text_Literal = Resource.GetString("GIFT_AVAILABLES_CREDITS");
                     // Tag holds the resource key of the current text alongside the literal.
@@ -63,14 +63,14 @@ namespace LCD_Display.Controls
                 }
                 else
                 {
-                    image = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.LOYALTY_CLUB];
-                    image2 = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.LOYALTY_CLUB];
+                    available_gifts_image = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.LOYALTY_CLUB];
+                    next_gifts_image = MainForm.PreloadResources[Constants.ResourcesValues.PreloadResources.LOYALTY_CLUB];
                     this.btn_available_gifts.Text_Literal = Resource.GetString("GIFT_AVAILABLES");
                     this.btn_next_gifts.Text_Literal = Resource.GetString("GIFT_NEXTS");
                     this.btn_next_gifts.Tag = "GIFT_NEXTS";
                 }
-                this.btn_available_gifts.Background_Image = image;
-                this.btn_next_gifts.Background_Image = image2;
+                this.btn_available_gifts.Background_Image = available_gifts_image;
+                this.btn_next_gifts.Background_Image = next_gifts_image;
             }
             catch (Exception exception)
             {

@@ -20,7 +20,7 @@ namespace LCD_Display.Controls
 
     #region Controls
 
-    private uc_label uc_message;
+    private uc_label uc_label_message;
     private uc_button btn_yes;
     private uc_button btn_no;
 
@@ -90,7 +90,7 @@ namespace LCD_Display.Controls
       SASParams _params = MainForm.SASParams;
       Boolean _ask = IsBrowserTimeout(_params);
 
-      uc_message.SetPropertyValue("Text_Literal", _params != null ? _params.PopUpMessageText : String.Empty);
+      uc_label_message.SetPropertyValue("Text_Literal", _params != null ? _params.PopUpMessageText : String.Empty);
       btn_yes.SetPropertyValue("Text_Literal", Resource.GetString("BONOPLAY_MESSAGE_WEBPAGE_CONTINUE_YES"));
       btn_no.SetPropertyValue("Text_Literal", Resource.GetString("BONOPLAY_MESSAGE_WEBPAGE_CONTINUE_NO"));
       btn_yes.SetPropertyValue("Visible", _ask);
@@ -151,7 +151,7 @@ namespace LCD_Display.Controls
     private void InitializeComponent()
     {
       this.m_interactive_message_timer = new System.Windows.Forms.Timer();
-      this.uc_message = new uc_label();
+      this.uc_label_message = new uc_label();
       this.btn_yes = NewAnswerButton("btn_yes", new Point(143, 190));
       this.btn_no = NewAnswerButton("btn_no", new Point(314, 190));
       this.pnl_container.SuspendLayout();
@@ -162,20 +162,20 @@ namespace LCD_Display.Controls
       this.m_interactive_message_timer.Interval = Constants.DEFAULT_CHECK_ACTIVITY_INTERACTIVE_MESSAGE;
       this.m_interactive_message_timer.Tick += new System.EventHandler(this.InteractiveMessageTimer_Tick);
       // 
-      // uc_message
+      // uc_label_message
       // 
-      this.uc_message.Control_Style = TYPE_BUTTON_SIZE_STYLE.Custom;
-      this.uc_message.Control_StyleImage = TYPE_IMAGE_STYLE.NONE;
-      this.uc_message.Background_Color = System.Drawing.Color.FromArgb(135, 19, 0);
-      this.uc_message.Control_Position = new System.Drawing.Point(43, 52);
-      this.uc_message.Name = "uc_message";
-      this.uc_message.Text_Align = System.Drawing.ContentAlignment.MiddleCenter;
-      this.uc_message.Text_Color = System.Drawing.Color.White;
-      this.uc_message.Text_Font = new System.Drawing.Font("MyriadProRegular", 20F);
-      this.uc_message.Text_Literal = "xMessage";
-      this.uc_message.Total_Height = 126;
-      this.uc_message.Total_Width = 511;
-      this.uc_message.Image_Width = 0;
+      this.uc_label_message.Control_Style = TYPE_BUTTON_SIZE_STYLE.Custom;
+      this.uc_label_message.Control_StyleImage = TYPE_IMAGE_STYLE.NONE;
+      this.uc_label_message.Background_Color = System.Drawing.Color.FromArgb(135, 19, 0);
+      this.uc_label_message.Control_Position = new System.Drawing.Point(43, 52);
+      this.uc_label_message.Name = "uc_label_message";
+      this.uc_label_message.Text_Align = System.Drawing.ContentAlignment.MiddleCenter;
+      this.uc_label_message.Text_Color = System.Drawing.Color.White;
+      this.uc_label_message.Text_Font = new System.Drawing.Font("MyriadProRegular", 20F);
+      this.uc_label_message.Text_Literal = "xMessage";
+      this.uc_label_message.Total_Height = 126;
+      this.uc_label_message.Total_Width = 511;
+      this.uc_label_message.Image_Width = 0;
       // 
       // btn_yes, btn_no
       // 
@@ -184,7 +184,7 @@ namespace LCD_Display.Controls
       // 
       // pnl_container
       // 
-      this.pnl_container.Controls.Add(this.uc_message);
+      this.pnl_container.Controls.Add(this.uc_label_message);
       this.pnl_container.Controls.Add(this.btn_yes);
       this.pnl_container.Controls.Add(this.btn_no);
       // 

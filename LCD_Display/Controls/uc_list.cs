@@ -24,12 +24,12 @@ namespace LCD_Display.Controls
             set { m_item_list = value; }
         }
 
-        bool m_showing_last_item;
+        bool m_hide_last_item;
 
         public bool HideLastItem
         {
-            get { return m_showing_last_item; }
-            set { m_showing_last_item = value; }
+            get { return m_hide_last_item; }
+            set { m_hide_last_item = value; }
         }
 
         bool m_direction_next;
@@ -120,19 +120,19 @@ namespace LCD_Display.Controls
 
                 // With 3 tiles the last start index is Count - 2, so at the end two items show and
                 // the third tile is hidden. Example: Count 5 gives 3, showing items 3 and 4.
-                int pp = ItemList.Count - (ItemsShowed - 1);
-                if (pp < 0)
+                int last_start_index = ItemList.Count - (ItemsShowed - 1);
+                if (last_start_index < 0)
                 {
-                    pp = ItemList.Count - 1;
+                    last_start_index = ItemList.Count - 1;
                 }
 
-                if (CurrentItem > pp)
+                if (CurrentItem > last_start_index)
                 {
-                    CurrentItem = pp;
+                    CurrentItem = last_start_index;
                 }
                 // True means the end has been reached. The third tile and next button then hide,
                 // and ShowNext does nothing.
-                HideLastItem = (CurrentItem - pp) == 0;
+                HideLastItem = (CurrentItem - last_start_index) == 0;
             }
             catch (Exception ex)
             {

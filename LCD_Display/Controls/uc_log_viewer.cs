@@ -29,7 +29,7 @@ namespace LCD_Display.Controls
     #region Controls
 
     private uc_label uc_title;
-    private TextBox lbl_log;
+    private TextBox txt_log;
     private uc_button btn_previous;
     private uc_button btn_next;
 
@@ -124,7 +124,7 @@ namespace LCD_Display.Controls
       m_page = Math.Max(0, Math.Min(Page, _pages - 1));
 
       uc_title.SetPropertyValue("Text_Literal", String.Format("{0} ({1}/{2})", Resource.GetString("LOG_VIEWER_TITLE"), m_page + 1, _pages));
-      lbl_log.SetPropertyValue("Text", String.Join(Environment.NewLine, GetPage(m_lines, m_page, LINES_PER_PAGE)));
+      txt_log.SetPropertyValue("Text", String.Join(Environment.NewLine, GetPage(m_lines, m_page, LINES_PER_PAGE)));
       btn_previous.SetPropertyValue("IsEnabled", m_page > 0);
       btn_next.SetPropertyValue("IsEnabled", m_page < _pages - 1);
     }
@@ -159,7 +159,7 @@ namespace LCD_Display.Controls
     private void InitializeComponent()
     {
       this.uc_title = new uc_label();
-      this.lbl_log = new System.Windows.Forms.TextBox();
+      this.txt_log = new System.Windows.Forms.TextBox();
       this.btn_previous = NewPageButton("btn_previous", new Point(9, 206));
       this.btn_next = NewPageButton("btn_next", new Point(448, 206));
       this.pnl_container.SuspendLayout();
@@ -180,20 +180,20 @@ namespace LCD_Display.Controls
       this.uc_title.Total_Width = 579;
       this.uc_title.Image_Width = 0;
       // 
-      // lbl_log: read only and not wrapped, a long line is cut at its width and never pushes the
+      // txt_log: read only and not wrapped, a long line is cut at its width and never pushes the
       // page's last lines out of sight.
       // 
-      this.lbl_log.BorderStyle = System.Windows.Forms.BorderStyle.None;
-      this.lbl_log.Multiline = true;
-      this.lbl_log.ReadOnly = true;
-      this.lbl_log.TabStop = false;
-      this.lbl_log.WordWrap = false;
-      this.lbl_log.BackColor = System.Drawing.Color.Black;
-      this.lbl_log.Font = new System.Drawing.Font("Courier New", 8F);
-      this.lbl_log.ForeColor = System.Drawing.Color.White;
-      this.lbl_log.Location = new System.Drawing.Point(9, 80);
-      this.lbl_log.Name = "lbl_log";
-      this.lbl_log.Size = new System.Drawing.Size(579, 122);
+      this.txt_log.BorderStyle = System.Windows.Forms.BorderStyle.None;
+      this.txt_log.Multiline = true;
+      this.txt_log.ReadOnly = true;
+      this.txt_log.TabStop = false;
+      this.txt_log.WordWrap = false;
+      this.txt_log.BackColor = System.Drawing.Color.Black;
+      this.txt_log.Font = new System.Drawing.Font("Courier New", 8F);
+      this.txt_log.ForeColor = System.Drawing.Color.White;
+      this.txt_log.Location = new System.Drawing.Point(9, 80);
+      this.txt_log.Name = "txt_log";
+      this.txt_log.Size = new System.Drawing.Size(579, 122);
       // 
       // btn_previous, btn_next
       // 
@@ -203,7 +203,7 @@ namespace LCD_Display.Controls
       // pnl_container
       // 
       this.pnl_container.Controls.Add(this.uc_title);
-      this.pnl_container.Controls.Add(this.lbl_log);
+      this.pnl_container.Controls.Add(this.txt_log);
       this.pnl_container.Controls.Add(this.btn_previous);
       this.pnl_container.Controls.Add(this.btn_next);
       // 

@@ -630,12 +630,12 @@ namespace LCD_Display.Controls
 
         try
         {
-          String[] _array = this.Message.Split('\n');
+          String[] _lines = this.Message.Split('\n');
 
-          if (_array.Length > 1)
+          if (_lines.Length > 1)
           {
-            Int32 _tmp;
-            for (_tmp = _array.Length; _tmp < MESSAGE_LINES; _tmp++)
+            Int32 _line_count;
+            for (_line_count = _lines.Length; _line_count < MESSAGE_LINES; _line_count++)
             {
               this.Message += "\n ";
             }

@@ -171,17 +171,17 @@ namespace LCD_Display.Controls
                 }
                 String TextLiteral;
                 Bitmap Image;
-                System.Drawing.Color ImageBackground;
+                System.Drawing.Color TextColor;
 
                 // This reads the settings through the Mobibank body held by MainForm, not through
                 // this instance. The return value is ignored, since the out values always hold a
                 // usable look.
-                MainForm.Body.Mobibank.GetSettingsMobiBankButtonRequest(Status, out TextLiteral, out Image, out ImageBackground);
+                MainForm.Body.Mobibank.GetSettingsMobiBankButtonRequest(Status, out TextLiteral, out Image, out TextColor);
 
                 SafeInvokeExt.SetPropertyValue(MainForm.Body.Main.btn_movibank_request_recharge, "Text_Literal", TextLiteral);
                 SafeInvokeExt.SetPropertyValue(MainForm.Body.Main.btn_movibank_request_recharge, "Background_Image", Image);
                 // The third out value is used as the button's text color.
-                SafeInvokeExt.SetPropertyValue(MainForm.Body.Main.btn_movibank_request_recharge, "Text_Color", ImageBackground);
+                SafeInvokeExt.SetPropertyValue(MainForm.Body.Main.btn_movibank_request_recharge, "Text_Color", TextColor);
 
             }
             catch (Exception ex)

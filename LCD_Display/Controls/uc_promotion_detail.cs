@@ -13,7 +13,7 @@ namespace LCD_Display.Controls
         /// </summary>
         private string m_redeem_promotion_xml;
 
-        private string GetItemXml
+        private string RedeemPromotionXml
         {
             get { return m_redeem_promotion_xml; }
             set { m_redeem_promotion_xml = value; }
@@ -442,7 +442,7 @@ namespace LCD_Display.Controls
                 String process_literal = "";
                 // Reset first because the lines below append, so a previously loaded promotion
                 // cannot leak into this payload, even when a line before it throws.
-                GetItemXml = "";
+                RedeemPromotionXml = "";
 
                 // The reward is scaled by 100 and truncated to whole units, so a reward of 12.5
                 // becomes 1250. This scaled value is used for the formatted text and the request
@@ -461,9 +461,9 @@ namespace LCD_Display.Controls
                 lbl_current_reward.Text = reward_literal;
                 promotion_item.Item = MainForm.SelectedItem;
                 // Each tag is closed with "</>". This string is sent unchanged by RedeemPromotion.
-                GetItemXml += @"<Id>" + "" + MainForm.SelectedItem.Id + "</>";
-                GetItemXml += @"<Reward>" + "" + reward + "</>";
-                GetItemXml += @"<CreditType>" + "" + (Int32)MainForm.SelectedItem.promo_credit_type + "</>";
+                RedeemPromotionXml += @"<Id>" + "" + MainForm.SelectedItem.Id + "</>";
+                RedeemPromotionXml += @"<Reward>" + "" + reward + "</>";
+                RedeemPromotionXml += @"<CreditType>" + "" + (Int32)MainForm.SelectedItem.promo_credit_type + "</>";
             }
             catch (Exception ex)
             {
@@ -482,7 +482,7 @@ namespace LCD_Display.Controls
                 {
                     // This sends whatever LoadPromotionInformation last built. If that method
                     // threw midway, the payload is empty or partial.
-                    MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.CASHIER_PROMOTION_REQUEST, GetItemXml);
+                    MainForm.LCD.SendProtocolHandler(TYPE_REQUEST.CASHIER_PROMOTION_REQUEST, RedeemPromotionXml);
                     // The wait message is queued after the request is sent. The response later
                     // arrives through ResponsePromotionRequest.
                     MainForm.MessageQueue.Enqueue(new LCD_Message(MESSAGE_SOURCE.LCD, TYPE_LCD_MESSAGE.SHOW_WAIT, "MESSAGE_PLEASE_WAIT", Constants.TIMEOUT_TO_CLOSE_MESSAGE));

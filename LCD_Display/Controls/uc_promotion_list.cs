@@ -99,7 +99,7 @@ namespace LCD_Display.Controls
     /// A missing file or a failed load yields image_not_available, and load errors are logged, not
     /// thrown. Image.FromFile keeps the file open for as long as the image lives.
     /// </summary>
-    internal static Image GetImage(string Resource)
+    internal static Image GetImage(string ImagePath)
     {
       Image _image;
 
@@ -107,9 +107,9 @@ namespace LCD_Display.Controls
 
       try
       {
-        if (File.Exists(Resource))
+        if (File.Exists(ImagePath))
         {
-          _image = Image.FromFile(Resource);
+          _image = Image.FromFile(ImagePath);
         }
       }
       catch (Exception _ex)
