@@ -1570,7 +1570,7 @@ namespace LCD_Display
 
         lbl_prize_jackpot.Text = Amount;
 
-        ((frm_main)this).UpdateLastActivity();
+        UpdateLastActivity();
 
         if (Account.PinValidated && !Account.BackgroundGetInfo)
         {
@@ -2552,10 +2552,6 @@ namespace LCD_Display
     {
       // The background flag is cleared before the try block, so it is reset whatever the response
       // is, even if processing then throws.
-      Boolean BackgroundGetInfo;
-
-      BackgroundGetInfo = Account.BackgroundGetInfo;
-
       Account.BackgroundGetInfo = false;
 
       try
@@ -2846,7 +2842,7 @@ namespace LCD_Display
           this.LCD.KeyHandler((int)e.KeyChar);
         }
 
-        ((frm_main)this).UpdateLastActivity();
+        UpdateLastActivity();
       }
 
       catch (Exception ex)

@@ -2632,11 +2632,11 @@ namespace LCD_Display
     {
       if (this.BrowserForm == null)
       {
-        Log.Add(TYPE_LCD_MESSAGE.L2, String.Format("UpdateTerminalDrawBrowser ERROR"));
+        Log.Add(TYPE_LCD_MESSAGE.L2, "UpdateTerminalDrawBrowser ERROR");
         return false;
       }
 
-      Log.Add(TYPE_LCD_MESSAGE.L2, String.Format("HostInteractionCallback OK"));
+      Log.Add(TYPE_LCD_MESSAGE.L2, "HostInteractionCallback OK");
       // Update Browser params
       this.BrowserForm.HostInteractionCallback(this.TerminalDrawNavigationParams.Params);
 

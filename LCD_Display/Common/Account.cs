@@ -54,12 +54,12 @@ namespace LCD_Display.Common
       Balance _new = new Balance();
 
       // Amounts stay in cents; formatting happens in the other SetBalance.
-      _new.BalanceTotal = (Int64)(Balance.balance.total_cents);
-      _new.BalanceR = (Int64)(Balance.balance.redeemable_cents);
-      _new.BalanceRPromo = (Int64)(Balance.balance.promo_redeemable_cents);
-      _new.BalanceNR = (Int64)(Balance.balance.promo_not_redeemable_cents);
-      _new.BalanceRReserved = (Int64)(Balance.balance.redeemable_reserved_cents);
-      _new.Points = (Int64)(Balance.total_points);
+      _new.BalanceTotal = Balance.balance.total_cents;
+      _new.BalanceR = Balance.balance.redeemable_cents;
+      _new.BalanceRPromo = Balance.balance.promo_redeemable_cents;
+      _new.BalanceNR = Balance.balance.promo_not_redeemable_cents;
+      _new.BalanceRReserved = Balance.balance.redeemable_reserved_cents;
+      _new.Points = Balance.total_points;
 
       SetBalance(_new, LCD);
 

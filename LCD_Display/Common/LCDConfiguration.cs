@@ -576,8 +576,7 @@ namespace LCD_Display.Common
         {
             try
             {
-                Boolean _file = File.Exists(Constants.FILE_NAME_LOCATION);
-                if (!_file)
+                if (!File.Exists(Constants.FILE_NAME_LOCATION))
                 {
                     return true;
                 }
@@ -615,8 +614,7 @@ namespace LCD_Display.Common
                 Int32 _width;
                 Int32 _height;
 
-                Boolean _file = File.Exists(Constants.FILE_NAME_RESOLUTION);
-                if (!_file)
+                if (!File.Exists(Constants.FILE_NAME_RESOLUTION))
                 {
                     return true;
                 }

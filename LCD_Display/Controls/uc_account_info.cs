@@ -100,7 +100,7 @@ namespace LCD_Display.Controls
                 {
                     // Bar length on a 251-pixel track is earned points over earned plus remaining.
                     // For example, 500 earned and 1500 remaining gives 251*500/2000 = 62.75.
-                    ProgressBarWidth = 251 * Convert.ToDouble(LevelPointsGenerated) / Convert.ToDouble(NeededPointsToNextLevel);
+                    ProgressBarWidth = 251 * LevelPointsGenerated / NeededPointsToNextLevel;
                 }
 
                 // The start piece already covers its own width, so that width is taken off here.

@@ -514,8 +514,8 @@ namespace LCD_Display.Controls
 
         if (MainForm.OnlyAccountInfo)
         {
-          SafeInvokeExt.SetPropertyValue((Control)btn_raffles, "Visible", false);
-          SafeInvokeExt.SetPropertyValue((Control)btn_raffles, "IsEnabled", false);
+          SafeInvokeExt.SetPropertyValue(btn_raffles, "Visible", false);
+          SafeInvokeExt.SetPropertyValue(btn_raffles, "IsEnabled", false);
         }
 
         // The balance is refreshed only when the game gateway is enabled.
@@ -567,11 +567,11 @@ namespace LCD_Display.Controls
         {
           Log.Add(TYPE_LCD_MESSAGE.VERBOSE, "AccountMenu.SetButtons()");
 
-          SafeInvokeExt.SetPropertyValue((Control)btn_account_info, "Text_Literal", Resource.GetString("ACCOUNT_INFO"));
-          SafeInvokeExt.SetPropertyValue((Control)btn_gift, "Text_Literal", Resource.GetString("ACCOUNT_GIFTS"));
-          SafeInvokeExt.SetPropertyValue((Control)btn_promotions, "Text_Literal", Resource.GetString("ACCOUNT_PROMOTIONS"));
-          SafeInvokeExt.SetPropertyValue((Control)btn_raffles, "Text_Literal", Resource.GetString("ACCOUNT_DRAWS"));
-          SafeInvokeExt.SetPropertyValue((Control)btn_exchanges, "Text_Literal", Resource.GetString("ACCOUNT_EXCHANGES"));
+          SafeInvokeExt.SetPropertyValue(btn_account_info, "Text_Literal", Resource.GetString("ACCOUNT_INFO"));
+          SafeInvokeExt.SetPropertyValue(btn_gift, "Text_Literal", Resource.GetString("ACCOUNT_GIFTS"));
+          SafeInvokeExt.SetPropertyValue(btn_promotions, "Text_Literal", Resource.GetString("ACCOUNT_PROMOTIONS"));
+          SafeInvokeExt.SetPropertyValue(btn_raffles, "Text_Literal", Resource.GetString("ACCOUNT_DRAWS"));
+          SafeInvokeExt.SetPropertyValue(btn_exchanges, "Text_Literal", Resource.GetString("ACCOUNT_EXCHANGES"));
   
           // The gateway balance is refreshed together with the texts so it is shown in the current
           // language.
@@ -780,22 +780,22 @@ namespace LCD_Display.Controls
     {
       try
       {
-        SafeInvokeExt.SetPropertyValue((Control) btn_account_info, "IsEnabled", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_raffles, "IsEnabled", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_promotions, "IsEnabled", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_gift, "IsEnabled", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_exchanges, "IsEnabled", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_game_gateway, "IsEnabled", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_food_beverage, "IsEnabled", (false));
+        SafeInvokeExt.SetPropertyValue(btn_account_info, "IsEnabled", false);
+        SafeInvokeExt.SetPropertyValue(btn_raffles, "IsEnabled", false);
+        SafeInvokeExt.SetPropertyValue(btn_promotions, "IsEnabled", false);
+        SafeInvokeExt.SetPropertyValue(btn_gift, "IsEnabled", false);
+        SafeInvokeExt.SetPropertyValue(btn_exchanges, "IsEnabled", false);
+        SafeInvokeExt.SetPropertyValue(btn_game_gateway, "IsEnabled", false);
+        SafeInvokeExt.SetPropertyValue(btn_food_beverage, "IsEnabled", false);
 
-        SafeInvokeExt.SetPropertyValue((Control) btn_account_info, "Visible", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_raffles, "Visible", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_promotions, "Visible", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_gift, "Visible", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_exchanges, "Visible", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_game_gateway, "Visible", (false));
-        SafeInvokeExt.SetPropertyValue((Control) btn_food_beverage, "Visible", (false));
-        SafeInvokeExt.SetPropertyValue((Control) lbl_amount_game_gateway, "Visible", (false));
+        SafeInvokeExt.SetPropertyValue(btn_account_info, "Visible", false);
+        SafeInvokeExt.SetPropertyValue(btn_raffles, "Visible", false);
+        SafeInvokeExt.SetPropertyValue(btn_promotions, "Visible", false);
+        SafeInvokeExt.SetPropertyValue(btn_gift, "Visible", false);
+        SafeInvokeExt.SetPropertyValue(btn_exchanges, "Visible", false);
+        SafeInvokeExt.SetPropertyValue(btn_game_gateway, "Visible", false);
+        SafeInvokeExt.SetPropertyValue(btn_food_beverage, "Visible", false);
+        SafeInvokeExt.SetPropertyValue(lbl_amount_game_gateway, "Visible", false);
       }
       catch (Exception _ex)
       {
@@ -805,7 +805,7 @@ namespace LCD_Display.Controls
 
     internal void DisableCreditsGifts()
     {
-      SafeInvokeExt.SetPropertyValue((Control)btn_exchanges, "IsEnabled", false);
+      SafeInvokeExt.SetPropertyValue(btn_exchanges, "IsEnabled", false);
     }
 
     internal void ShowGiftsMenu()

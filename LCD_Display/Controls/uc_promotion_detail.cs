@@ -461,9 +461,9 @@ namespace LCD_Display.Controls
                 lbl_current_reward.Text = reward_literal;
                 promotion_item.Item = MainForm.SelectedItem;
                 // Each tag is closed with "</>". This string is sent unchanged by RedeemPromotion.
-                RedeemPromotionXml += @"<Id>" + "" + MainForm.SelectedItem.Id + "</>";
-                RedeemPromotionXml += @"<Reward>" + "" + reward + "</>";
-                RedeemPromotionXml += @"<CreditType>" + "" + (Int32)MainForm.SelectedItem.promo_credit_type + "</>";
+                RedeemPromotionXml += @"<Id>" + MainForm.SelectedItem.Id + "</>";
+                RedeemPromotionXml += @"<Reward>" + reward + "</>";
+                RedeemPromotionXml += @"<CreditType>" + (Int32)MainForm.SelectedItem.promo_credit_type + "</>";
             }
             catch (Exception ex)
             {

@@ -50,16 +50,13 @@ namespace LCD_Display.Controls
           return;
         }
 
-        Image _image;
         LCD_ITEM _item;
 
         for (short _i = 0; _i < NUM_IMAGES; _i++)
         {
           _item = new LCD_ITEM();
 
-          _image = GetItemImage(_i);
-
-          _item.Image     = _image;
+          _item.Image     = GetItemImage(_i);
           // Names are 1-based: index 0 gives "Draw 1".
           _item.Name      = "Draw " + (_i + 1).ToString();
           _item.Amount    = DEFAULT_AMOUNT_VALUE;

@@ -512,8 +512,7 @@ namespace LCD_Display.Controls
     {
       try
       {
-        uc_button_label BtnControl = new uc_button_label();
-        BtnControl = (uc_button_label)sender;
+        uc_button_label BtnControl = (uc_button_label)sender;
 
         // The cases must match the "R" and "CR" strings given in the constructor. Any other tag
         // leaves the mode unchanged. A sender of another type throws in the cast and is only
